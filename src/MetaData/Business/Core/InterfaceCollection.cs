@@ -1,0 +1,21 @@
+namespace Welririx.MetaData.Implementation
+{
+    using Welririx.Core.Business;
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Collections;
+    using System.Xml.Serialization;
+    using System.Runtime.Serialization;
+
+    [Serializable]
+    public class InterfaceCollection : InterfaceCollectionBase, IInterfaceCollection, IInterfaceCollectionBase, IComponentCollection, IComponent, INonValidateComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, ITransactable, IStateManager, Welririx.Core.Data.Paging.IPager, ICollection, IEnumerable, System.ComponentModel.IListSource
+    {
+        public InterfaceCollection()
+        {
+        }
+
+        public InterfaceCollection(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+        }
+    }
+}

@@ -1,0 +1,250 @@
+namespace Welririx.MetaData.Implementation
+{
+    using Welririx.Core;
+    using Welririx.Core.Attributes;
+    using Welririx.Core.Business;
+    using Welririx.Core.Data;
+    using Welririx.Core.Data.Paging;
+    using Welririx.Core.Utility;
+    using System;
+    using System.Collections;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    using System.Runtime.Serialization;
+
+    [GeneratedCode("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]
+    public class InterfaceCollectionBase : ComponentCollection, IInterfaceCollectionBase, IComponentCollection, IComponent, INonValidateComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, ITransactable, IStateManager, IPager, ICollection, IEnumerable, System.ComponentModel.IListSource
+    {
+        private InterfaceBase.InterfaceBaseData _interfaceBaseData = new InterfaceBase.InterfaceBaseData();
+
+        public InterfaceCollectionBase()
+        {
+            this.m_sTableName = "INTERFACE";
+            this.KeyColumns.Add(new DBRef(this.m_sTableName, "INTERFACEKEY"));
+            this.ParentLinkages.Add(new DBParentLinkage("CLASSDEFINITIONKEY", "CLASSDEFINITIONKEY", "CLASSDEFINITION"));
+            this.SetDefaultValues();
+        }
+
+        public InterfaceCollectionBase(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            this.m_sTableName = "INTERFACE";
+            this.KeyColumns.Add(new DBRef(this.m_sTableName, "INTERFACEKEY"));
+            this.ParentLinkages.Add(new DBParentLinkage("CLASSDEFINITIONKEY", "CLASSDEFINITIONKEY", "CLASSDEFINITION"));
+            this.SetDefaultValues();
+        }
+
+        protected override string ChildMoniker
+        {
+            get
+            {
+                return "Welririx.MetaData.Implementation.Interface";
+            }
+        }
+
+        public virtual int ClassDefinitionKey
+        {
+            get
+            {
+                if (this.CanAutoLoad("CLASSDEFINITIONKEY"))
+                {
+                    this.LoadByKey();
+                }
+                return this._interfaceBaseData.CLASSDEFINITIONKEY;
+            }
+            set
+            {
+                if (this.CanAutoLoad("CLASSDEFINITIONKEY"))
+                {
+                    this.LoadByKey();
+                }
+                bool flag = false;
+                if (this._interfaceBaseData.CLASSDEFINITIONKEY != value)
+                {
+                    this._interfaceBaseData.SetDirty("CLASSDEFINITIONKEY");
+                    flag = true;
+                }
+                if (Component.IsEmptyValue(value))
+                {
+                    this._interfaceBaseData.SetNull("CLASSDEFINITIONKEY");
+                    this._interfaceBaseData.CLASSDEFINITIONKEY = NullDefault.IntDefault;
+                }
+                else
+                {
+                    this._interfaceBaseData.SetNotNull("CLASSDEFINITIONKEY");
+                    this._interfaceBaseData.CLASSDEFINITIONKEY = value;
+                }
+                if (flag)
+                {
+                    this.InternalOnPropertyChanged("CLASSDEFINITIONKEY", this._interfaceBaseData.CLASSDEFINITIONKEY);
+                }
+            }
+        }
+
+        public virtual int InterfaceKey
+        {
+            get
+            {
+                return this._interfaceBaseData.INTERFACEKEY;
+            }
+            set
+            {
+                bool flag = false;
+                bool flag2 = false;
+                if (this._interfaceBaseData.INTERFACEKEY != value)
+                {
+                    this._interfaceBaseData.SetDirty("INTERFACEKEY");
+                    flag2 = true;
+                    base.IsValid = false;
+                    base.IsLoaded = false;
+                    flag = true;
+                }
+                if (Component.IsEmptyValue(value))
+                {
+                    this._interfaceBaseData.SetNull("INTERFACEKEY");
+                    this._interfaceBaseData.INTERFACEKEY = NullDefault.IntDefault;
+                }
+                else
+                {
+                    this._interfaceBaseData.SetNotNull("INTERFACEKEY");
+                    this._interfaceBaseData.INTERFACEKEY = value;
+                }
+                if (flag)
+                {
+                    base.NotifyParent();
+                }
+                if (flag2)
+                {
+                    this.InternalOnPropertyChanged("INTERFACEKEY", this._interfaceBaseData.INTERFACEKEY);
+                }
+            }
+        }
+
+        public override string SystemLicense
+        {
+            get
+            {
+                return "";
+            }
+        }
+
+        [ClientVisibility(ClientVisibility.VisibilityLevel.Private)]
+        public override IComponentData UnderlyingDataStore
+        {
+            get
+            {
+                return this._interfaceBaseData;
+            }
+        }
+
+        public override object GetDataValue(string name)
+        {
+            object interfaceBaseData = null;
+            switch (name.ToUpper())
+            {
+                case "CLASSDEFINITIONKEY":
+                    if (this.CanAutoLoad(name))
+                    {
+                        this.LoadByKey();
+                    }
+                    interfaceBaseData = this._interfaceBaseData.CLASSDEFINITIONKEY;
+                    break;
+                case "INTERFACEKEY":
+                    interfaceBaseData = this._interfaceBaseData.INTERFACEKEY;
+                    break;
+                default:
+                    interfaceBaseData = base.GetDataValue(name);
+                    break;
+            }
+            return interfaceBaseData;
+        }
+
+        public static Result GetSchemaTable(out SchemaTable oTable)
+        {
+            return InterfaceBase.GetSchemaTable(out oTable);
+        }
+
+        protected override Result GetTheSchemaTable(out SchemaTable oTable)
+        {
+            oTable = null;
+            return InterfaceBase.GetSchemaTable(out oTable);
+        }
+
+        public override Result SetDataValue(string name, object value)
+        {
+            Result schemaTable = Result.Success;
+            switch (name.ToUpper())
+            {
+                case "CLASSDEFINITIONKEY":
+                    if (this.CanAutoLoad(name))
+                    {
+                        this.LoadByKey();
+                    }
+                    if (value is int)
+                    {
+                        if (((int) value) != this._interfaceBaseData.CLASSDEFINITIONKEY)
+                        {
+                            this._interfaceBaseData.SetDirty("CLASSDEFINITIONKEY");
+                            this._interfaceBaseData.CLASSDEFINITIONKEY = (int) value;
+                            this.InternalOnPropertyChanged("CLASSDEFINITIONKEY", this._interfaceBaseData.CLASSDEFINITIONKEY);
+                        }
+                        if (Component.IsEmptyValue(value))
+                        {
+                            this._interfaceBaseData.SetNull("CLASSDEFINITIONKEY");
+                        }
+                        else
+                        {
+                            this._interfaceBaseData.SetNotNull("CLASSDEFINITIONKEY");
+                        }
+                    }
+                    else
+                    {
+                        schemaTable = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                    }
+                    break;
+                case "INTERFACEKEY":
+                    if (value is int)
+                    {
+                        if (((int) value) != this._interfaceBaseData.INTERFACEKEY)
+                        {
+                            this._interfaceBaseData.SetDirty("INTERFACEKEY");
+                            base.IsValid = false;
+                            base.IsLoaded = false;
+                            this._interfaceBaseData.INTERFACEKEY = (int) value;
+                            base.NotifyParent();
+                            this.InternalOnPropertyChanged("INTERFACEKEY", this._interfaceBaseData.INTERFACEKEY);
+                        }
+                        if (Component.IsEmptyValue(value))
+                        {
+                            this._interfaceBaseData.SetNull("INTERFACEKEY");
+                        }
+                        else
+                        {
+                            this._interfaceBaseData.SetNotNull("INTERFACEKEY");
+                        }
+                    }
+                    else
+                    {
+                        schemaTable = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                    }
+                    break;
+                default:
+                    schemaTable = base.SetDataValue(name, value);
+                    break;
+            }
+            return schemaTable;
+        }
+
+        public override void SetDefaultValues()
+        {
+            this._interfaceBaseData.ADDBY = NullDefault.StringDefault;
+            this._interfaceBaseData.ADDDTTM = NullDefault.DateTimeDefault;
+            this._interfaceBaseData.CLASSDEFINITIONKEY = NullDefault.IntDefault;
+            this._interfaceBaseData.COLLECTIONNAME = " ";
+            this._interfaceBaseData.INTERFACEKEY = 1;
+            this._interfaceBaseData.MODBY = NullDefault.StringDefault;
+            this._interfaceBaseData.MODDTTM = NullDefault.DateTimeDefault;
+            this._interfaceBaseData.NAME = " ";
+            base.SetDefaultValues();
+        }
+    }
+}
