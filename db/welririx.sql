@@ -1,0 +1,1 @@
+-- The Welririx metadata schema on PostgreSQL.
