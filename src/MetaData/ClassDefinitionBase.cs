@@ -564,7 +564,7 @@ namespace Welririx.MetaData.Implementation
 						oTable.ProductFamily = "MetaData.Implementation";
 						oTable.HasNullRec = true;
 						oTable.Moniker = "Welririx.MetaData.Implementation.ClassDefinition";
-						oTable.TableType = TableType.Table;
+						oTable.TableType = Welririx.Core.Data.TableType.Table;
 						SchemaColumn oColumn;
 						oColumn = new SchemaColumn();
 						oColumn.Name = "ADDBY";

@@ -4,12 +4,7 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Business.ErrorProvider;
 using Welririx.Core.Data;
-using Welririx.Core.Managers;
-using Welririx.Core.Security;
-using Welririx.Core.V5Migration;
-using Welririx.Metadata.ViewBridge;
 
 namespace Welririx.MetaData
 {
@@ -1779,7 +1774,7 @@ namespace Welririx.MetaData
 						oTable.ProductFamily = "MetaData";
      						oTable.HasNullRec = false;
 						oTable.Moniker = "Welririx.MetaData.Column";
-						oTable.TableType = TableType.BASE;
+						oTable.TableType = Welririx.Core.Data.TableType.BASE;
 
 						//"ADDBY"
 						SchemaColumn oADDBY = new SchemaColumn();

@@ -2,13 +2,11 @@ using System;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Xml.Serialization;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Security;
 
 namespace Welririx.MetaData
 {

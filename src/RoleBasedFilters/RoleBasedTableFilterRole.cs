@@ -2,12 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Content;
-using Welririx.Core.Exceptions;
-using Welririx.Core.Security;
-using Welririx.Core.Security.Authorization;
-using Welririx.Core.Utility;
-using Welririx.Core.Script;
 //--- custom using insert code begin [Custom using] ---
 //Insert here using of referred namespaces
 //--- custom using insert code end ---

@@ -5,13 +5,7 @@ using System.CodeDom.Compiler;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Content;
 using Welririx.Core.Data;
-using Welririx.Core.Exceptions;
-using Welririx.Core.Security;
-using Welririx.Core.Security.Authorization;
-using Welririx.Core.Script;
-using Welririx.Core.Utility;
 //--- custom using insert code begin [Custom using] ---
 //--- custom using insert code end ---
                   

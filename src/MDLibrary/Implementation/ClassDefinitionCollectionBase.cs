@@ -4,10 +4,6 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Diagnostics;
-using Welririx.Core.Log;
-using Welririx.Core.Serialization;
-using Welririx.Core.Configuration;
 using Welririx.Core.Attributes;
 using Welririx.MetaData;
 

@@ -5,7 +5,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Data.SchemaProvider;
 using Welririx.Core.Data.Paging;
 
 using System.Xml.Serialization;
@@ -14,7 +13,7 @@ using System.Runtime.Serialization;
 namespace Welririx.MetaData
 {
     [Serializable]
-    public class ColumnConstraintLink : ColumnConstraintLinkBase
+    public class ColumnConstraintLink : ColumnConstraintLinkBase, IColumnConstraintLink
     {
         protected override Result CheckAllRequired()
         {
@@ -593,7 +592,7 @@ namespace Welririx.MetaData
     }
 
     [Serializable]
-    public class ColumnConstraintLinkCollection : ColumnConstraintLinkCollectionBase
+    public class ColumnConstraintLinkCollection : ColumnConstraintLinkCollectionBase, IColumnConstraintLinkCollection
     {
         #region Constructors
         public ColumnConstraintLinkCollection()

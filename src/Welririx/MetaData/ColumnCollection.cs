@@ -5,8 +5,6 @@ namespace Welririx.MetaData
     using System;
     using System.Runtime.Serialization;
     using Welririx.Core;
-    using Welririx.Core.AuditLogClient;
-    using Welririx.Core.Authorization;
     using Welririx.Core.Business;
     using Welririx.Core.Data;
     using Welririx.Core.Data.Paging;

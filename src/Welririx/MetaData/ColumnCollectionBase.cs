@@ -4,8 +4,6 @@ namespace Welririx.MetaData
 
     using System;
     using Welririx.Core;
-    using Welririx.Core.AuditLogClient;
-    using Welririx.Core.Authorization;
     using Welririx.Core.Business;
     using Welririx.Core.Data;
 

@@ -7,7 +7,6 @@ using Welririx.Core.AccessControl;
 using Welririx.Core.AgencyUtils;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Business.Validation;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 

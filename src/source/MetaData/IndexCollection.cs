@@ -7,7 +7,6 @@ using System.Security.Principal;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Data.Sql;
 using Welririx.Core.Business;
 
 using Welririx.MetaData;

@@ -8,7 +8,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Data.Sql;
 using Welririx.Core.Business;
 
 using Welririx.MetaData;

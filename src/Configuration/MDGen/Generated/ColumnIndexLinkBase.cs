@@ -6,11 +6,7 @@ using Welririx.Core.Attributes;
 using System;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Utility;
 using Welririx.Core;
-using Welririx.Core.Types;
-using Welririx.Core.Reflection;
-using Welririx.Core.Remoting;
 
 #endregion
 
@@ -297,7 +293,7 @@ namespace Welririx.MetaData
                         oTable.ProductFamily = "MetaData";
                         oTable.HasNullRec = false;
                         oTable.Moniker = "Welririx.MetaData.ColumnIndexLink";
-                        oTable.TableType = TableType.VBSubObject;
+                        oTable.TableType = Welririx.Core.Data.TableType.VBSubObject;
                         SchemaColumn sCol;
                         sCol = new SchemaColumn();
                         sCol.Name = "ADDBY";

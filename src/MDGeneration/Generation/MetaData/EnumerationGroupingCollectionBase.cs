@@ -15,15 +15,8 @@ using System.Runtime.Serialization;
 using System.Security.Principal;
 using Welririx.Core;
 using Welririx.Core.Attributes;
-using Welririx.Core.UnitOfWork;
 using Welririx.Core.Data;
-using Welririx.Core.Formatting;
-using Welririx.Core.Security;
 using Welririx.Core.Business;
-using Welririx.Utilities;
-using Welririx.Metadata.ViewBridge;
-using Welririx.MetaData.Formatters;
-using Welririx.MetaData.Validators;
 
 namespace Welririx.MetaData
 {

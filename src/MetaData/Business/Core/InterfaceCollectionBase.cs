@@ -5,7 +5,6 @@ namespace Welririx.MetaData.Implementation
     using Welririx.Core.Business;
     using Welririx.Core.Data;
     using Welririx.Core.Data.Paging;
-    using Welririx.Core.Utility;
     using System;
     using System.Collections;
     using System.CodeDom.Compiler;

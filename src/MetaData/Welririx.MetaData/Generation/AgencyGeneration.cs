@@ -93,7 +93,7 @@ namespace Welririx.MetaData
 
 				if (!string.IsNullOrWhiteSpace(productFamilyOwner))
 				{
-					string path = System.IO.Path.Combine(this.GenerationRootPath, productFamily.Replace(".", "\\"));
+					string path = System.IO.Path.Combine(this.GenerationRootPath, productFamily.Replace('.', Path.DirectorySeparatorChar));
 					if (Directory.Exists(path))
 					{
 						filesToCompile = Directory.GetFiles(path, "*Base.cs", SearchOption.TopDirectoryOnly).Length;
@@ -291,6 +291,7 @@ namespace Welririx.MetaData
 						concatString = string.Join(" + '.' + ", fields);
 						break;
 					}
+				case PlatformVendor.PostgreSQL:
 				case PlatformVendor.Oracle:
 					{   //Oracle: fieldname1 || Seperator || fieldname2
 						concatString = string.Join(" || '.' || ", fields);

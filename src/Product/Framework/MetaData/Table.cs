@@ -431,7 +431,7 @@ namespace Welririx.MetaData
 				+ "METADATA.DBENUMCOLL ENMCOLL"  
 				+ " WHERE ENMCOLL.ENUMCOLLKEY = " 
 				+ iEnumerationGroupingKey 
-				+ "AND ENM.ENUMCOLLKEY = ENMCOLL.ENUMCOLLKEY", ref dstResult);
+				+ " AND ENM.ENUMCOLLKEY = ENMCOLL.ENUMCOLLKEY", ref dstResult);
 
 			if (oResult.IsNoDataFound)
 			{

@@ -423,7 +423,7 @@ namespace Welririx.MetaData
                         oTable.ProductFamily = "MetaData";
                         oTable.HasNullRec = false;
                         oTable.Moniker = "Welririx.MetaData.LogInfo";
-                        oTable.TableType = TableType.Table;
+                        oTable.TableType = Welririx.Core.Data.TableType.Table;
                         SchemaColumn oSchemaColumn = new SchemaColumn();
                         oSchemaColumn.Name = "ADDBY";
                         oSchemaColumn.CommonID = "AddedBy";

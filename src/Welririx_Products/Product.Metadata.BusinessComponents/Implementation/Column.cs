@@ -9,7 +9,6 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
-using Welririx.Core.Utilities;
 
 
 namespace Welririx.MetaData

@@ -3,7 +3,6 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
-using System.ComponentModel;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 

@@ -4,21 +4,11 @@ using System.Data.SqlClient;
 using System.Resources;
 using System.Xml.Schema;
 using System.Runtime.Serialization;
-using Welririx.Core.Xml;
-using Welririx.Core.Configuration;
 using Welririx.Core;
-using Welririx.Core.Collections;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Logging;
-using Welririx.Core.Serialization;
-using Welririx.Core.BusinessFile;
 using Welririx.Core.Attributes;
-using Welririx.Core.Security;
 using Result = Welririx.Core.Result;
-using Resource = Welririx.Core.Resource;
-using Request = Welririx.Core.Request;
-using Welririx.Core.ViewBridge;
 
 namespace Welririx.MetaData.Implementation
 {
@@ -390,7 +380,7 @@ namespace Welririx.MetaData.Implementation
                         oTable.ProductFamily = @"MetaData.Implementation";
                         oTable.HasNullRec = true;
                         oTable.Moniker = @"Welririx.MetaData.Implementation.Interface";
-                        oTable.TableType = TableType.Standard;
+                        oTable.TableType = Welririx.Core.Data.TableType.Standard;
                         oCol = new SchemaColumn();
                         oCol.Name = @"ADDBY";
                         oCol.CommonID = @"AddedBy";

@@ -3,13 +3,8 @@ using System.Xml.Serialization;
 using System.CodeDom.Compiler;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Diagnostics;
 using Welririx.Core.Data;
-using Welririx.Core.Data.SQLStatement;
 using System.Runtime.Serialization;
-using Welririx.Core.Logging;
-using Welririx.Core.Business.Logging;
-using Welririx.Core.Collections;
 
 namespace Welririx.MetaData
 {

@@ -289,7 +289,7 @@ public abstract class EnumerationGroupingBase
 				oTable.ProductFamily = "MetaData";
 				oTable.HasNullRec = true;
 				oTable.Moniker = "Welririx.MetaData.EnumerationGrouping";
-				oTable.TableType = TableType.Master;
+				oTable.TableType = Welririx.Core.Data.TableType.Master;
 				SchemaColumn oColumn;
 				//ADDBY.
 				oColumn = new SchemaColumn();

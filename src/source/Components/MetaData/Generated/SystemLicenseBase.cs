@@ -1,17 +1,10 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
-using System.ComponentModel;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.ComponentCode;
 using Welririx.Core.Data;
-using Welririx.Core.Serialization;
-using Welririx.Core.Utilities;
-using Welririx.Core.Utilities.SearchBLL;
-using Welririx.Core.Utilities.ComponentCache;
-using Welririx.Core.Utilities.ReferenceListsGenerated;
 
 namespace Welririx.MetaData
 {

@@ -1,16 +1,10 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Data.Commands;
-using Welririx.Core.Interfaces;
-using Welririx.Utilities.Xml;
-using Welririx.Core.Collections;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.BusinessProcess;
 using System.Data.SqlTypes;
 
 

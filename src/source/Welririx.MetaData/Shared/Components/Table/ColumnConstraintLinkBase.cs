@@ -778,7 +778,7 @@ namespace Welririx.MetaData
 						oTable.ProductFamily = "MetaData";
 						oTable.HasNullRec = false;
 						oTable.Moniker = "Welririx.MetaData.ColumnConstraintLink";
-						oTable.TableType = TableType.Link;
+						oTable.TableType = Welririx.Core.Data.TableType.Link;
 
 						SchemaColumn oColADDBY = new SchemaColumn();
 						oColADDBY.Name = "ADDBY";

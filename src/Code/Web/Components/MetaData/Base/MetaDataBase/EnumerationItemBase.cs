@@ -5,10 +5,7 @@ using System.CodeDom.Compiler;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Utility.XmlSerialization;
 using Welririx.Core.Attributes;
-using Welririx.RelWare.Localization;
-using Welririx.Metadata.CodeGeneration.Core;
 
 namespace Welririx.MetaData
 {
@@ -187,7 +184,7 @@ namespace Welririx.MetaData
 				// the new child was created as the passed record and
 				// registered as a child to this and any changes to the
 				// child will be noted.
-				oResult = GetChild("Welririx.MetaData.EnumerationGrouping", "EnumerationGrouping", out oBaseClass, true);
+				oResult = GetChild("Welririx.MetaData.EnumerationGrouping", "EnumerationGrouping", ref oBaseClass, true);
 				if((oResult[0]).Code == 30)
 				{
 					((IEnumerationGroupingBase)((IEnumerationGrouping)oBaseClass)).Key = _enumerationItemBaseData.ENUMCOLLKEY;
@@ -565,7 +562,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 						oTable.ProductFamily = "MetaData";
 						oTable.HasNullRec = false;
 						oTable.Moniker = "Welririx.MetaData.EnumerationItem";
-						oTable.TableType = TableType.Table;
+						oTable.TableType = Welririx.Core.Data.TableType.Table;
 
 						// COLUMN
 						oColumn = new SchemaColumn();

@@ -1071,7 +1071,7 @@ namespace Welririx.MetaData
                         oTable.ProductFamily = "MetaData";
                         oTable.HasNullRec = false;
                         oTable.Moniker = "Welririx.MetaData.CheckConstraint";
-                        oTable.TableType = TableType.ComponentId;
+                        oTable.TableType = Welririx.Core.Data.TableType.ComponentId;
 
                         SchemaColumn ADDBY = new SchemaColumn();
                         ADDBY.Name = "ADDBY";

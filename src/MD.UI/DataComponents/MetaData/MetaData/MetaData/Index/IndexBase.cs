@@ -2,15 +2,13 @@ using System;
 using System.Xml.Serialization;
 using Welririx.Core;
 using Welririx.Core.Data;
-using Welririx.Core.Utility;
 using Welririx.Core.Business;
-using Welririx.Core.Logging;
 using Welririx.Core.Attributes;
 
 namespace Welririx.MetaData
 {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Sample Code Generator Rev 8.4.0.0", "8.4.0.0")] 
-	 public abstract class IndexBase
+	 public abstract partial class IndexBase
 		: Component, IIndexBase
 	{
 		private IndexBaseData _indexBaseData = new IndexBaseData();
@@ -805,7 +803,7 @@ namespace Welririx.MetaData
 						oTable.ProductFamily = "MetaData";
 						oTable.HasNullRec = false;
 						oTable.Moniker = "Welririx.MetaData.Index";
-						oTable.TableType = TableType.Entity;
+						oTable.TableType = Welririx.Core.Data.TableType.Entity;
 						// populate details about individual columns
 						SchemaColumn col;
 						col = new SchemaColumn();

@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Utility;
-using Welririx.Core.Security;
 using Welririx.Core.Data;
 using Welririx.Core.Attributes; 
 namespace Welririx.MetaData
@@ -22,7 +20,7 @@ namespace Welririx.MetaData
 	/// </note>
 	/// </remarks>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]	
-	public abstract class ProductFamilyBase : Welririx.Core.Business.Component
+	public abstract class ProductFamilyBase : Welririx.Core.Business.Component, IProductFamilyBase
 		, IProductFamilyBase
 	{
 		#region Variables & Definitions
