@@ -20,7 +20,7 @@ namespace Welririx.MetaData
 	/// </note>
 	/// </remarks>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]	
-	public abstract class ProductFamilyBase : Welririx.Core.Business.Component, IProductFamilyBase
+	public abstract class ProductFamilyBase : Welririx.Core.Business.Component
 		, IProductFamilyBase
 	{
 		#region Variables & Definitions

@@ -1,0 +1,245 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Npgsql;
+
+namespace Welririx.Core.Data
+{
+    /// <summary>
+    /// Database platforms a provider can point at.
+    /// </summary>
+    public enum PlatformVendor
+    {
+        MicrosoftSQL,
+        Oracle,
+        PostgreSQL
+    }
+
+    /// <summary>
+    /// A named database connection of the settings.
+    /// </summary>
+    public class CDBProvider
+    {
+        public CDBProvider(string name, string connectionString, PlatformVendor platformVendor)
+        {
+            Name = name;
+            ConnectionString = connectionString;
+            PlatformVendor = platformVendor;
+        }
+
+        public string Name { get; }
+        public string ConnectionString { get; }
+        public PlatformVendor PlatformVendor { get; }
+
+        /// <summary>
+        /// Runs a query and returns the first column of its first row, or null when there is none.
+        /// </summary>
+        public Result ExecuteAScalarCall(string sql, ref object result)
+        {
+            DataTable table;
+            Result r = DbSession.Query(this, sql, null, out table);
+            result = null;
+            if (r.IsSuccess && table.Rows.Count > 0 && !(table.Rows[0][0] is DBNull))
+            {
+                result = table.Rows[0][0];
+            }
+            return r;
+        }
+
+        public int GetInt(object value)
+        {
+            return Convert.ToInt32(value);
+        }
+    }
+
+    /// <summary>
+    /// A named parameter of a SQL statement.
+    /// </summary>
+    public class DBParameter
+    {
+        public DBParameter(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
+
+        public string Name { get; }
+        public object Value { get; }
+    }
+
+    /// <summary>
+    /// The parameters of a SQL statement.
+    /// </summary>
+    public class DBParameterCollection : List<DBParameter>
+    {
+    }
+
+    /// <summary>
+    /// The connection and transaction a thread holds on one provider. Transactions nest by name:
+    /// the outermost is a database transaction, the inner ones are savepoints.
+    /// </summary>
+    internal sealed class DbSession
+    {
+        [ThreadStatic]
+        private static Dictionary<string, DbSession> t_sessions;
+
+        private readonly NpgsqlConnection _connection;
+        private readonly NpgsqlTransaction _transaction;
+        private readonly List<string> _names = new List<string>();
+
+        private DbSession(NpgsqlConnection connection)
+        {
+            _connection = connection;
+            _transaction = connection.BeginTransaction();
+        }
+
+        private static Dictionary<string, DbSession> Sessions
+        {
+            get { return t_sessions ?? (t_sessions = new Dictionary<string, DbSession>()); }
+        }
+
+        public static Result Begin(CDBProvider provider, string name)
+        {
+            try
+            {
+                DbSession session;
+                if (!Sessions.TryGetValue(provider.ConnectionString, out session))
+                {
+                    NpgsqlConnection connection = new NpgsqlConnection(provider.ConnectionString);
+                    connection.Open();
+                    session = new DbSession(connection);
+                    Sessions[provider.ConnectionString] = session;
+                }
+                else
+                {
+                    session._transaction.Save("sp" + session._names.Count);
+                }
+                session._names.Add(name);
+                return Result.Success;
+            }
+            catch (Exception e)
+            {
+                return new Result(2030, ResultSeverity.Error, e);
+            }
+        }
+
+        public static Result Commit(CDBProvider provider, string name)
+        {
+            return End(provider, name, true);
+        }
+
+        public static Result Rollback(CDBProvider provider, string name)
+        {
+            return End(provider, name, false);
+        }
+
+        private static Result End(CDBProvider provider, string name, bool commit)
+        {
+            DbSession session;
+            if (!Sessions.TryGetValue(provider.ConnectionString, out session) || !session._names.Contains(name))
+            {
+                return Result.Success;
+            }
+            int depth = session._names.LastIndexOf(name);
+            session._names.RemoveRange(depth, session._names.Count - depth);
+            try
+            {
+                if (depth == 0)
+                {
+                    Sessions.Remove(provider.ConnectionString);
+                    if (commit) session._transaction.Commit(); else session._transaction.Rollback();
+                    session._connection.Dispose();
+                }
+                else if (commit)
+                {
+                    session._transaction.Release("sp" + depth);
+                }
+                else
+                {
+                    session._transaction.Rollback("sp" + depth);
+                }
+                return Result.Success;
+            }
+            catch (Exception e)
+            {
+                return new Result(2030, ResultSeverity.Error, e);
+            }
+        }
+
+        /// <summary>
+        /// Runs a statement in the thread's transaction on the provider, if there is one.
+        /// </summary>
+        private static T Run<T>(CDBProvider provider, string sql, IEnumerable<DBParameter> parameters, Func<NpgsqlCommand, T> work)
+        {
+            DbSession session;
+            if (Sessions.TryGetValue(provider.ConnectionString, out session))
+            {
+                using (NpgsqlCommand command = new NpgsqlCommand(sql, session._connection, session._transaction))
+                {
+                    AddParameters(command, parameters);
+                    return work(command);
+                }
+            }
+            using (NpgsqlConnection connection = new NpgsqlConnection(provider.ConnectionString))
+            {
+                connection.Open();
+                using (NpgsqlCommand command = new NpgsqlCommand(sql, connection))
+                {
+                    AddParameters(command, parameters);
+                    return work(command);
+                }
+            }
+        }
+
+        private static void AddParameters(NpgsqlCommand command, IEnumerable<DBParameter> parameters)
+        {
+            if (parameters == null) return;
+            foreach (DBParameter parameter in parameters)
+            {
+                command.Parameters.AddWithValue(parameter.Name.TrimStart('@', ':'), parameter.Value ?? DBNull.Value);
+            }
+        }
+
+        /// <summary>
+        /// Runs a query and returns its rows.
+        /// </summary>
+        public static Result Query(CDBProvider provider, string sql, IEnumerable<DBParameter> parameters, out DataTable table)
+        {
+            table = new DataTable();
+            try
+            {
+                DataTable rows = table;
+                Run(provider, sql, parameters, command =>
+                {
+                    using (NpgsqlDataReader reader = command.ExecuteReader())
+                    {
+                        if (reader.FieldCount > 0) rows.Load(reader);
+                    }
+                    return 0;
+                });
+                return Result.Success;
+            }
+            catch (Exception e)
+            {
+                return new Result(2034, ResultSeverity.Error, sql + ": " + e.Message, e);
+            }
+        }
+
+        /// <summary>
+        /// Runs a statement and returns the number of rows it touched.
+        /// </summary>
+        public static Result Execute(CDBProvider provider, string sql, IEnumerable<DBParameter> parameters, out int rows)
+        {
+            rows = 0;
+            try
+            {
+                rows = Run(provider, sql, parameters, command => command.ExecuteNonQuery());
+                return Result.Success;
+            }
+            catch (Exception e)
+            {
+                return new Result(2034, ResultSeverity.Error, sql + ": " + e.Message, e);
+            }
+        }
+    }
+}
