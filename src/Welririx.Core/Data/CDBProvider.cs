@@ -209,14 +209,7 @@ namespace Welririx.Core.Data
             try
             {
                 DataTable rows = table;
-                Run(provider, sql, parameters, command =>
-                {
-                    using (NpgsqlDataReader reader = command.ExecuteReader())
-                    {
-                        if (reader.FieldCount > 0) rows.Load(reader);
-                    }
-                    return 0;
-                });
+                Run(provider, sql, parameters, command => new NpgsqlDataAdapter(command).Fill(rows));
                 return Result.Success;
             }
             catch (Exception e)
