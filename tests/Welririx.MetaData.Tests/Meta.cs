@@ -112,3 +112,40 @@ namespace Welririx.MetaData.Tests
         }
     }
 }
+
+namespace Welririx.MetaData.Tests
+{
+    using Welririx.Core.Business;
+
+    internal static class Rows
+    {
+        /// <summary>
+        /// A new component of the same class, loaded by the key columns of the given one.
+        /// </summary>
+        public static T Reloaded<T>(T component, params string[] keys) where T : Component
+        {
+            T fresh = Load(component, keys);
+            Assert.True(fresh.IsLoaded, "no row for " + typeof(T).Name);
+            return fresh;
+        }
+
+        /// <summary>
+        /// Asserts that the row of the component's key is no longer there.
+        /// </summary>
+        public static void Gone<T>(T component, params string[] keys) where T : Component
+        {
+            Assert.False(Load(component, keys).IsLoaded, typeof(T).Name + " is still there");
+        }
+
+        private static T Load<T>(T component, string[] keys) where T : Component
+        {
+            T fresh = Meta.New<T>(component.GetType().FullName);
+            foreach (string key in keys)
+            {
+                Meta.Ok(fresh.SetDataValue(key, component.GetDataValue(key)));
+            }
+            Meta.Ok(fresh.LoadByKey());
+            return fresh;
+        }
+    }
+}

@@ -55,9 +55,13 @@ namespace Welririx.Core.Business
 
         #region Items
 
+        /// <summary>
+        /// A collection hanging from a parent reads the parent's rows once it has the parent's
+        /// key; a collection with no parent, such as a code table, reads all rows.
+        /// </summary>
         private bool HasParentKey
         {
-            get { return ParentLinkages.Exists(l => !IsNull(l.FromKey)); }
+            get { return ParentLinkages.Count == 0 || ParentLinkages.Exists(l => !IsNull(l.FromKey)); }
         }
 
         private void EnsureLoaded()
