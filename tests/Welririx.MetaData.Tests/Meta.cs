@@ -75,6 +75,16 @@ namespace Welririx.MetaData.Tests
         }
 
         /// <summary>
+        /// The table that holds the domains, key 1.
+        /// </summary>
+        public static Table Domains()
+        {
+            Table domains = New<Table>("Welririx.MetaData.Table");
+            domains.Key = 1;
+            return domains;
+        }
+
+        /// <summary>
         /// A constraint of the type on the table, linking the columns in order.
         /// </summary>
         public static Constraint Constraint(ITable table, char type, params IColumn[] columns)

@@ -18,16 +18,6 @@ namespace Welririx.MetaData.Tests
             return table.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
         }
 
-        /// <summary>
-        /// The table that holds the domains, key 1.
-        /// </summary>
-        private static Table Domains()
-        {
-            Table domains = New<Table>("Welririx.MetaData.Table");
-            domains.Key = 1;
-            return domains;
-        }
-
         [Fact]
         public void ProductFamilyListsGiveTheOwnersFamiliesUnderAGivenFamily()
         {

@@ -212,8 +212,26 @@ namespace Welririx.Core.Business
         {
         }
 
+        /// <summary>
+        /// Tells the parent that holds this component as the child of a foreign key that the key
+        /// changed: the parent's foreign key column takes the new value.
+        /// </summary>
         protected void NotifyParent()
         {
+            Component parent = _parent as Component;
+            if (parent == null || _keyColumns.Count != 1 || parent.Schema == null) return;
+            foreach (KeyValuePair<string, IComponent> child in parent._children)
+            {
+                if (!ReferenceEquals(child.Value, this)) continue;
+                SchemaColumn column = parent.Schema.GetColumnByCommonID(child.Key);
+                FieldInfo field = column == null ? null : parent.Field(column.Name);
+                object key = ReadField(_keyColumns[0].ColumnName);
+                if (field == null || key == null || field.FieldType != key.GetType()) return;
+                if (!Equals(field.GetValue(parent.Data), key)) parent.Data.SetDirty(field.Name);
+                field.SetValue(parent.Data, key);
+                if (IsEmptyValue(key)) parent.Data.SetNull(field.Name); else parent.Data.SetNotNull(field.Name);
+                return;
+            }
         }
 
         protected string LoadLocalString(string key, params string[] args)
@@ -600,6 +618,7 @@ namespace Welririx.Core.Business
             {
                 field.SetValue(Data, Convert.ToInt32(next));
                 Data.SetNotNull(key);
+                NotifyParent();
             }
             return result;
         }
@@ -616,7 +635,8 @@ namespace Welririx.Core.Business
         }
 
         /// <summary>
-        /// Runs the checks, then writes the changed fields; then, when asked, the child collections.
+        /// Runs the checks, then writes the changed fields (NoDataFound when no row has the key);
+        /// then, when asked, the child collections.
         /// </summary>
         protected Result UpdateInternal()
         {
@@ -643,11 +663,8 @@ namespace Welririx.Core.Business
                     int rows;
                     result += DbSession.Execute(GetProvider(), "UPDATE " + Schema.QualifiedName + " SET " + string.Join(", ", assignments)
                         + " WHERE " + KeyCondition(parameters), parameters, out rows);
-                    if (result.IsSuccess && rows == 0)
-                    {
-                        result += new Result(2035, ResultSeverity.Error, "There is no " + Schema.CommonID + " with this key to update.");
-                    }
                     if (!result.IsSuccess) return result;
+                    if (rows == 0) result += Result.NoDataFound;
                 }
                 Data.SetClean();
                 if (ProcessCollectionsRecursively) result += ProcessCollections();
