@@ -81,6 +81,24 @@ namespace Welririx.MetaData.Tests
         }
 
         [Fact]
+        public void TableNamesAreCheckedRequiredFieldsEnforcedAndEnhancementTablesGetANullRecord()
+        {
+            Table odd = New<Table>("Welririx.MetaData.Table");
+            odd.Name = "1-" + Unique("ODD");
+            odd.CommonID = "_odd-id";
+            Result result = odd.Add();
+            Assert.False(result.IsSuccess);
+            Assert.True(new long[] { (long)MetaDataResult.Component_ErrorRequiredComponent, 11994, 11995, 11996, 11997 }.All(code => Has(result, code)));
+
+            ProductFamily enhancement = New<ProductFamily>("Welririx.MetaData.ProductFamily");
+            enhancement.Name = Unique("Enh");
+            enhancement.Owner = "Agency";
+            enhancement.IsEnhancementFamily = true;
+            Ok(enhancement.Add());
+            Assert.True(Reloaded(Table(enhancement), "TABLEKEY").HasANullRec);
+        }
+
+        [Fact]
         public void ACodeDefTableWhoseCommonIDChangesRenamesOrAddsItsCode()
         {
             ProductFamily family = Family();
