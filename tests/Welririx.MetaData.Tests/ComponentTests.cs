@@ -32,6 +32,14 @@ namespace Welririx.MetaData.Tests
         }
 
         [Fact]
+        public void AnUnknownProviderIsAFailedResult()
+        {
+            Welririx.Core.Data.CDBProvider provider;
+            Assert.False(ServerApplication.SysConfig.GetProvider("Nowhere", out provider).IsSuccess);
+            Assert.Null(provider);
+        }
+
+        [Fact]
         public void LoadByKeyOfAMissingRowGivesNoDataFound()
         {
             Table table = New<Table>("Welririx.MetaData.Table");
@@ -74,7 +82,7 @@ namespace Welririx.MetaData.Tests
             Result result = index.Add();
             Assert.False(result.IsSuccess);
             Assert.True(Has(result, 7999));
-            Assert.Equal(0, ((System.Collections.ICollection)table.Indices).Count);
+            Assert.Empty(table.Indices);
         }
 
         [Fact]

@@ -70,7 +70,10 @@ namespace Welririx.MetaData.Tests
             Ok(check.Add());
 
             Ok(Welririx.MetaData.Table.UpdateOldVersionTables(table.GetProvider(), table.Key));
-            Assert.NotEqual(DateTime.MinValue, Reloaded(table, "TABLEKEY").LatestChangeDate);
+            Table loaded = Reloaded(table, "TABLEKEY");
+            Assert.NotEqual(DateTime.MinValue, loaded.LatestChangeDate);
+            Assert.Empty(loaded.ReportTable);
+            Assert.Equal(index.Key, loaded.Indices.Cast<Index>().Single().Key);
             Ok(table.Delete());
 
             Gone(table, "TABLEKEY");

@@ -3,6 +3,7 @@ using System.Linq;
 using Welririx.Core;
 using Xunit;
 using static Welririx.MetaData.Tests.Meta;
+using static Welririx.MetaData.Tests.Rows;
 
 namespace Welririx.MetaData.Tests
 {
@@ -82,7 +83,7 @@ namespace Welririx.MetaData.Tests
             ArrayList links;
             Ok(child.AddUniqueKeyReference(family.Name, parent.CommonID, out constraint, out links));
             Save(child, constraint, links);
-            Assert.Equal(ConstraintType.Unique, constraint.Type);
+            Assert.Equal(ConstraintType.Unique, Reloaded((Constraint)constraint, "CONSTRAINTKEY").Type);
             Assert.Equal("U_" + child.Name + "_" + parent.Name, constraint.Name);
             Assert.Equal(child.CommonID + parent.CommonID + "_Unique", constraint.CommonID);
             Assert.Equal("Unique Key to " + parent.CommonID, constraint.Description);
