@@ -13,12 +13,13 @@ namespace Welririx.MetaData.Tests
     public class KeyTests
     {
         /// <summary>
-        /// A table whose primary key is one character column, PERMITNO. Its CommonID is its name,
+        /// A table whose primary key is one character column, PERMITNO. Its name ends in a letter,
+        /// so that the first unused name for a constraint named after it ends in 1. Its CommonID is its name,
         /// as GetAssociatedColumnReferences looks the table up by CommonID with its name.
         /// </summary>
         private static Table Parent(ProductFamily family)
         {
-            Table parent = Table(family);
+            Table parent = Table(family, Unique("PARENT").ToUpperInvariant() + "X");
             parent.CommonID = parent.Name;
             Ok(parent.Update());
             Constraint(parent, 'P', Column(parent, "PERMITNO", SqlDatabaseType.Character, 10));

@@ -35,11 +35,12 @@ namespace Welririx.MetaData.Tests
         }
 
         /// <summary>
-        /// A name no earlier test or run has used.
+        /// A name no earlier test or run has used, and that begins no other such name (it ends in x),
+        /// so that a LIKE on it with a trailing % finds only what hangs from it.
         /// </summary>
         public static string Unique(string prefix)
         {
-            return prefix + s_run + "_" + Interlocked.Increment(ref s_count);
+            return prefix + s_run + "_" + Interlocked.Increment(ref s_count) + "x";
         }
 
         public static ProductFamily Family(string owner = "Agency", string name = null)
