@@ -164,19 +164,47 @@ namespace Welririx.Core
         /// </summary>
         private static Type FindType(Predicate<Type> match)
         {
-            Type found = null;
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            return ComponentTypes.FindLast(type => type.IsClass && !type.IsAbstract && match(type));
+        }
+
+        private static List<Type> s_componentTypes;
+
+        /// <summary>
+        /// The component classes of the loaded assemblies, in load order; read again once another
+        /// assembly is loaded.
+        /// </summary>
+        internal static List<Type> ComponentTypes
+        {
+            get
             {
-                if (assembly.IsDynamic) continue;
-                Type[] types;
-                try { types = assembly.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { types = e.Types; }
-                foreach (Type type in types)
+                lock (s_sync)
                 {
-                    if (type != null && type.IsClass && !type.IsAbstract && match(type)) found = type;
+                    if (s_componentTypes == null)
+                    {
+                        AppDomain.CurrentDomain.AssemblyLoad -= ForgetComponentTypes;
+                        AppDomain.CurrentDomain.AssemblyLoad += ForgetComponentTypes;
+                        List<Type> found = new List<Type>();
+                        foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                        {
+                            if (assembly.IsDynamic) continue;
+                            Type[] types;
+                            try { types = assembly.GetTypes(); }
+                            catch (ReflectionTypeLoadException e) { types = e.Types; }
+                            found.AddRange(Array.FindAll(types, type => type != null && typeof(Component).IsAssignableFrom(type)));
+                        }
+                        s_componentTypes = found;
+                    }
+                    return s_componentTypes;
                 }
             }
-            return found;
+        }
+
+        private static void ForgetComponentTypes(object sender, AssemblyLoadEventArgs args)
+        {
+            lock (s_sync)
+            {
+                s_componentTypes = null;
+            }
         }
     }
 

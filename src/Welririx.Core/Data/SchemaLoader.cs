@@ -31,25 +31,18 @@ namespace Welririx.Core.Data
         private static List<SchemaTable> Scan()
         {
             List<SchemaTable> tables = new List<SchemaTable>();
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (Type type in ServerApplication.ComponentTypes)
             {
-                Type[] types;
-                try { types = assembly.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { types = e.Types; }
-                foreach (Type type in types)
+                MethodInfo method = type.GetMethod("GetSchemaTable", BindingFlags.Public | BindingFlags.Static, null,
+                    new[] { typeof(SchemaTable).MakeByRefType() }, null);
+                if (method == null) continue;
+                object[] args = new object[1];
+                object result = method.Invoke(null, args);
+                SchemaTable table = args[0] as SchemaTable;
+                if (table != null && (result as Result)?.IsSuccess != false)
                 {
-                    if (type == null || !typeof(Component).IsAssignableFrom(type)) continue;
-                    MethodInfo method = type.GetMethod("GetSchemaTable", BindingFlags.Public | BindingFlags.Static, null,
-                        new[] { typeof(SchemaTable).MakeByRefType() }, null);
-                    if (method == null) continue;
-                    object[] args = new object[1];
-                    object result = method.Invoke(null, args);
-                    SchemaTable table = args[0] as SchemaTable;
-                    if (table != null && (result as Result)?.IsSuccess != false)
-                    {
-                        tables.RemoveAll(t => t.Name == table.Name && t.ProductFamily == table.ProductFamily);
-                        tables.Add(table);
-                    }
+                    tables.RemoveAll(t => t.Name == table.Name && t.ProductFamily == table.ProductFamily);
+                    tables.Add(table);
                 }
             }
             return tables;
