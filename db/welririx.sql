@@ -2,7 +2,8 @@
 -- Generated from the SchemaTables built by the components' static GetSchemaTable methods
 -- (see DESIGN.md, "Database: PostgreSQL stands in for SQL Server"). Key value 1 of a table is
 -- its null record; identity keys therefore start at 2. The rows of the link tables go with
--- either of the rows they link (ON DELETE CASCADE): no component deletes its links itself.
+-- either of the rows they link, and a column-constraint link also with the column it
+-- references (ON DELETE CASCADE): no component deletes its links itself.
 
 DROP SCHEMA IF EXISTS METADATA CASCADE;
 DROP SCHEMA IF EXISTS CORE_ROLEBASEDFILTERS CASCADE;
@@ -136,7 +137,7 @@ CREATE TABLE METADATA.DBCOLUMNCONSTRAINTLINK (
     CONSTRAINTKEY integer REFERENCES METADATA.DBCONSTRAINT (CONSTRAINTKEY) ON DELETE CASCADE,
     MODBY varchar(30),
     MODDTTM timestamp,
-    REFCOLUMNKEY integer DEFAULT 1 REFERENCES METADATA.DBCOLUMN (COLUMNKEY),
+    REFCOLUMNKEY integer DEFAULT 1 REFERENCES METADATA.DBCOLUMN (COLUMNKEY) ON DELETE CASCADE,
     PRIMARY KEY (COLUMNKEY, CONSTRAINTKEY)
 );
 

@@ -33,7 +33,13 @@ namespace Welririx.MetaData.Tests
         public void ProductFamilyIsWrittenAndItsDeleteTakesItsTablesAndConfigNode()
         {
             ProductFamily family = Family();
-            Table table = Table(family);
+            Table parent = KeyTests.Parent(family);
+            Table child = Table(family);
+            ArrayList columns;
+            IConstraint constraint;
+            ArrayList links;
+            Ok(child.AddFullForeignKeyReference(family.Name, parent.CommonID, out columns, out constraint, out links));
+            KeyTests.Save(child, constraint, links);
             family.SystemLicenseValue = "PERMITS";
             Ok(family.Update());
             Assert.Equal("PERMITS", Reloaded(family, "PRODFAMILYKEY").SystemLicenseValue);
@@ -47,7 +53,8 @@ namespace Welririx.MetaData.Tests
             Ok(family.Delete());
 
             Gone(family, "PRODFAMILYKEY");
-            Gone(table, "TABLEKEY");
+            Gone(parent, "TABLEKEY");
+            Gone(child, "TABLEKEY");
             Assert.Null(Xml("AgencyConfig.xml").SelectSingleNode("//ComponentFamily[@name='" + family.Name + "']"));
         }
 

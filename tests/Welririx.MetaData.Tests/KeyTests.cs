@@ -17,7 +17,7 @@ namespace Welririx.MetaData.Tests
         /// so that the first unused name for a constraint named after it ends in 1. Its CommonID is its name,
         /// as GetAssociatedColumnReferences looks the table up by CommonID with its name.
         /// </summary>
-        private static Table Parent(ProductFamily family)
+        internal static Table Parent(ProductFamily family)
         {
             Table parent = Table(family, Unique("PARENT").ToUpperInvariant() + "X");
             parent.CommonID = parent.Name;
@@ -30,7 +30,7 @@ namespace Welririx.MetaData.Tests
         /// What a caller does with the outputs: adds the constraint, binds the links to it and
         /// writes the new columns with their links.
         /// </summary>
-        private static void Save(Table table, IConstraint constraint, ArrayList links)
+        internal static void Save(Table table, IConstraint constraint, ArrayList links)
         {
             constraint.Table = table;
             Ok(constraint.Add());
