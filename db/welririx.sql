@@ -5,6 +5,7 @@
 -- either of the rows they link, and a column-constraint link also with the column it
 -- references (ON DELETE CASCADE): no component deletes its links itself.
 
+CREATE EXTENSION IF NOT EXISTS citext;
 DROP SCHEMA IF EXISTS METADATA CASCADE;
 DROP SCHEMA IF EXISTS CORE_ROLEBASEDFILTERS CASCADE;
 DROP SCHEMA IF EXISTS METADATA_IMPLEMENTATION CASCADE;
@@ -293,3 +294,20 @@ CREATE TABLE CORE_REPORTING.ADHOCREPORT (
     NAME varchar(100),
     REPORTTABLE integer REFERENCES METADATA.DBTABLE (TABLEKEY)
 );
+
+-- Text compares ignoring case, as under SQL Server's default collation (=, <>, LIKE, UNIQUE):
+-- every varchar and text column becomes citext, a varchar keeping its length as a check.
+DO $$
+DECLARE c record;
+BEGIN
+    FOR c IN SELECT table_schema, table_name, column_name, character_maximum_length AS length
+        FROM information_schema.columns
+        WHERE table_schema IN ('metadata', 'core_rolebasedfilters', 'metadata_implementation', 'core_accesscontrol', 'core_reporting')
+            AND data_type IN ('character varying', 'text')
+    LOOP
+        EXECUTE format('ALTER TABLE %I.%I ALTER COLUMN %I TYPE citext', c.table_schema, c.table_name, c.column_name);
+        IF c.length IS NOT NULL THEN
+            EXECUTE format('ALTER TABLE %I.%I ADD CHECK (char_length(%I) <= %s)', c.table_schema, c.table_name, c.column_name, c.length);
+        END IF;
+    END LOOP;
+END $$;

@@ -14,14 +14,12 @@ namespace Welririx.MetaData.Tests
     {
         /// <summary>
         /// A table whose primary key is one character column, PERMITNO. Its name ends in a letter,
-        /// so that the first unused name for a constraint named after it ends in 1. Its CommonID is its name,
-        /// as GetAssociatedColumnReferences looks the table up by CommonID with its name.
+        /// so that the first unused name for a constraint named after it ends in 1. Its CommonID is its
+        /// name in lower case, which GetAssociatedColumnReferences matches with its name ignoring case.
         /// </summary>
         internal static Table Parent(ProductFamily family)
         {
             Table parent = Table(family, Unique("PARENT").ToUpperInvariant() + "X");
-            parent.CommonID = parent.Name;
-            Ok(parent.Update());
             Constraint(parent, 'P', Column(parent, "PERMITNO", SqlDatabaseType.Character, 10));
             return parent;
         }

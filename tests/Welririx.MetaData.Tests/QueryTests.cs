@@ -24,6 +24,7 @@ namespace Welririx.MetaData.Tests
             ProductFamily parent = Family();
             ProductFamily sub = Family(name: parent.Name + ".Sub");
             ProductFamily core = Family("Welririx");
+            ProductFamily security = Family("WELRIRIX");
             ProductFamilyCollection families = New<ProductFamilyCollection>("Welririx.MetaData.ProductFamilyCollection");
             DataTable list;
 
@@ -36,6 +37,7 @@ namespace Welririx.MetaData.Tests
             Assert.Equal(new[] { "Agency." + sub.Name }, Values(list));
             Ok(families.GetWelririxProductFamilies(out list));
             Assert.Contains("Welririx." + core.Name, Values(list));
+            Assert.Contains("Welririx." + security.Name, Values(list));
             Ok(families.GetWelririxProductFamilies(core.Name, out list));
             Assert.Empty(Values(list));
         }
@@ -87,8 +89,10 @@ namespace Welririx.MetaData.Tests
             Assert.Equal(new[] { first.CommonID, second.CommonID }.OrderBy(n => n), Values(list));
             Ok(tables.GetAgencyBusinessObjects(out list));
             Assert.Contains(second.CommonID, Values(list));
+            Table kernel = Table(Family("WELRIRIX"));
             Ok(tables.GetWelririxBusinessObjects(out list));
             Assert.DoesNotContain(second.CommonID, Values(list));
+            Assert.Contains(kernel.CommonID, Values(list));
         }
 
         [Fact]

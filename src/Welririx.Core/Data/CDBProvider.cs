@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Npgsql;
+using NpgsqlTypes;
 
 namespace Welririx.Core.Data
 {
@@ -191,12 +192,17 @@ namespace Welririx.Core.Data
             }
         }
 
+        /// <summary>
+        /// Strings go untyped, so that they take the type of the column they meet: text compares
+        /// ignoring case against the schema's citext columns, as on SQL Server.
+        /// </summary>
         private static void AddParameters(NpgsqlCommand command, IEnumerable<DBParameter> parameters)
         {
             if (parameters == null) return;
             foreach (DBParameter parameter in parameters)
             {
-                command.Parameters.AddWithValue(parameter.Name.TrimStart('@', ':'), parameter.Value ?? DBNull.Value);
+                NpgsqlParameter added = command.Parameters.AddWithValue(parameter.Name.TrimStart('@', ':'), parameter.Value ?? DBNull.Value);
+                if (parameter.Value is string) added.NpgsqlDbType = NpgsqlDbType.Unknown;
             }
         }
 
