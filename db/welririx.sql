@@ -302,7 +302,7 @@ DECLARE c record;
 BEGIN
     FOR c IN SELECT table_schema, table_name, column_name, character_maximum_length AS length
         FROM information_schema.columns
-        WHERE table_schema IN ('metadata', 'core_rolebasedfilters', 'metadata_implementation', 'core_accesscontrol', 'core_reporting')
+        WHERE table_schema NOT IN ('public', 'pg_catalog', 'information_schema')
             AND data_type IN ('character varying', 'text')
     LOOP
         EXECUTE format('ALTER TABLE %I.%I ALTER COLUMN %I TYPE citext', c.table_schema, c.table_name, c.column_name);
