@@ -428,7 +428,7 @@ namespace Welririx.MetaData.Implementation
 			if (TableKey != null)
 				rsltinside = ((IComponent)TableKey).CheckRequiredIDs();
 				
-			if (((IComponent)TableKey).IsNullRec || IsNull("TABLEKEY") || rsltinside.IsSuccess == false)
+			if (TableKey == null || ((IComponent)TableKey).IsNullRec || IsNull("TABLEKEY") || rsltinside.IsSuccess == false)
 			{
 				rslt = rslt.Add(rsltinside);
 				rslt = rslt.Add(new Result(529382535401270L, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", "TableKey", "ClassDefinition")));

@@ -837,7 +837,7 @@ namespace Welririx.MetaData{
             {
                 oRequiredIDResult = this.Table.CheckRequiredIDs();
             }
-			if(this.Table.IsNullRec || (IsNull("TABLEKEY") || !oRequiredIDResult.IsSuccess))
+			if(this.Table == null || this.Table.IsNullRec || (IsNull("TABLEKEY") || !oRequiredIDResult.IsSuccess))
 			{
 
                 oResult = oResult.Add(oRequiredIDResult);

@@ -93,6 +93,15 @@ namespace Welririx.MetaData.Tests
             Gone(link, "COLUMNKEY", "CONSTRAINTKEY");
             Ok(constraint.Delete());
             Gone(constraint, "CONSTRAINTKEY");
+
+            Constraint tableless = New<Constraint>("Welririx.MetaData.Constraint");
+            tableless.Name = Unique("PK_");
+            tableless.Type = (ConstraintType)'P';
+            Assert.True(Has(tableless.Add(), 5952));
+            ColumnConstraintLink unlinked = New<ColumnConstraintLink>("Welririx.MetaData.ColumnConstraintLink");
+            unlinked.ColumnOrder = 1;
+            Result refused = unlinked.Add();
+            Assert.True(Has(refused, 6951) && Has(refused, 6953), refused.ToString());
         }
 
         /// <summary>

@@ -293,6 +293,11 @@ namespace Welririx.MetaData.Tests
             Ok(definition.Delete());
             Gone(contract, "INTERFACEKEY");
             Gone(definition, "CLASSDEFINITIONKEY");
+
+            ClassDefinition orphan = New<ClassDefinition>("Welririx.MetaData.Implementation.ClassDefinition");
+            orphan.BaseClass = "OrphanBase";
+            orphan.TableKey = null;
+            Assert.True(Has(orphan.Add(), 529382535401270L));
         }
     }
 }

@@ -262,7 +262,7 @@ namespace Welririx.MetaData
             ArrayList aMetaDB;
             ArrayList alIDs = new ArrayList();
 
-            string sSelectMaxIdStart = "select max( prodfamilyKey ) from METADATA.PRODUCTFAMILY";
+            string sSelectMaxIdStart = "select coalesce( max( prodfamilyKey ), 0 ) from METADATA.PRODUCTFAMILY";
             string sSelectMaxId = sSelectMaxIdStart;
 
             // Get the DB name list
@@ -271,6 +271,8 @@ namespace Welririx.MetaData
             {
                 //Selecting MAX( ID ) from HITS DB
                 result = DataServices.ExecSQL(UserInfo.GetProvider(), sSelectMaxId, null, out odsResult);
+                if (result.HasFailed)
+                    return result;
                 if (odsResult.Tables[0].Rows.Count > 0)
                 {
                     alIDs.Add(Convert.ToInt32(odsResult.Tables[0].Rows[0][0]));
@@ -281,6 +283,8 @@ namespace Welririx.MetaData
                 {
                     sSelectMaxId = sSelectMaxIdStart.Replace("METADATA.", QuoteDatabaseName(_sDB) + ".METADATA.");
                     result = DataServices.ExecSQL(UserInfo.GetProvider(), sSelectMaxId, null, out odsResult);
+                    if (result.HasFailed)
+                        return result;
                     if (odsResult.Tables[0].Rows.Count > 0)
                     {
                         alIDs.Add(Convert.ToInt32(odsResult.Tables[0].Rows[0][0]));
@@ -301,6 +305,8 @@ namespace Welririx.MetaData
                     {
                         sSelectMaxId = "DBCC CHECKIDENT( '" + QuoteDatabaseName(sDB).Replace("'", "''") + ".METADATA.PRODUCTFAMILY', RESEED, " + alIDs[alIDs.Count - 1] + " )";
                         result = DataServices.ExecSQL(UserInfo.GetProvider(), sSelectMaxId, null, out odsResult);
+                        if (result.HasFailed)
+                            break;
                     }
                 }
             }
@@ -317,7 +323,7 @@ namespace Welririx.MetaData
 		{
 			Result result = Result.Success;
 			result = BeginTransaction(base.ProviderName + "_ProductFamilyDuplication");
-			if(result.IsSuccess ) result = Add();
+			if(result.IsSuccess ) result = AddProductFamily();
 			if(result.IsSuccess) 
 				result = CommitTransaction(base.ProviderName + "_ProductFamilyDuplication");
 			else 

@@ -87,7 +87,7 @@ namespace Welririx.MetaData
 		    {
 		        if (p_sProductFamily.StartsWith(p_sAgencyName + "."))
 		        {
-		            p_sProductFamily = p_sProductFamily.Replace(p_sAgencyName + ".", "");
+		            p_sProductFamily = p_sProductFamily.Substring(p_sAgencyName.Length + 1);
 		        }
 		        oWhereElements.Add(new IDOperativeByCommonID(TablesProductFamily, "ProductFamily.Name", ComparisonOperator.SQLLike, p_sProductFamily + "%"));
                 oWhereElements.Add(new IDOperativeByCommonID(TablesProductFamily, "ProductFamily.Name", ComparisonOperator.NotEqual, p_sProductFamily));

@@ -528,7 +528,7 @@ namespace Welririx.MetaData
 				oChildResult = this.Column.CheckRequiredIDs();
 			}
 			// If the null record is set, do not do anything here
-			if ((this.Column.IsNullRec == false) && ((this.IsNull("COLUMNKEY") == true) || (oChildResult.IsSuccess == false)))
+			if ((this.Column == null || this.Column.IsNullRec == false) && ((this.IsNull("COLUMNKEY") == true) || (oChildResult.IsSuccess == false)))
 			{
 				oResult = oResult.Add(oChildResult);
 				oResult = oResult.Add(new Result(6951, ResultSeverity.Error, base.LoadLocalString("Component_ErrorRequired", new String[]{"Column", "ColumnConstraintLink"})));			}
@@ -542,7 +542,7 @@ namespace Welririx.MetaData
 				oChildResult = this.Constraint.CheckRequiredIDs();
 			}
 			// If the null record is set, do not do anything here
-			if ((this.Constraint.IsNullRec == false) && ((this.IsNull("CONSTRAINTKEY") == true) || (oChildResult.IsSuccess == false)))
+			if ((this.Constraint == null || this.Constraint.IsNullRec == false) && ((this.IsNull("CONSTRAINTKEY") == true) || (oChildResult.IsSuccess == false)))
 			{
 				oResult = oResult.Add(oChildResult);
 				oResult = oResult.Add(new Result(6953, ResultSeverity.Error, base.LoadLocalString("Component_ErrorRequired", new String[]{"Constraint", "ColumnConstraintLink"})));			}
