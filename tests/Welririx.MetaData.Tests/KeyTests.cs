@@ -14,12 +14,14 @@ namespace Welririx.MetaData.Tests
     {
         /// <summary>
         /// A table whose primary key is one character column, PERMITNO. Its name ends in a letter,
-        /// so that the first unused name for a constraint named after it ends in 1. Its CommonID is its
-        /// name in lower case, which GetAssociatedColumnReferences matches with its name ignoring case.
+        /// so that the first unused name for a constraint named after it ends in 1. Its CommonID is not
+        /// its name, so that GetAssociatedColumnReferences has to find the table by its CommonID.
         /// </summary>
         internal static Table Parent(ProductFamily family)
         {
             Table parent = Table(family, Unique("PARENT").ToUpperInvariant() + "X");
+            parent.CommonID = Unique("Permits");
+            Ok(parent.Update());
             Constraint(parent, 'P', Column(parent, "PERMITNO", SqlDatabaseType.Character, 10));
             return parent;
         }
@@ -57,10 +59,14 @@ namespace Welririx.MetaData.Tests
             Assert.Equal(SqlDatabaseType.Character, column.SqlType);
             Assert.Equal("FK_" + child.Name + "_" + parent.Name, constraint.Name);
             Assert.Equal(ConstraintType.ForeignKey, constraint.Type);
+            Column taken = Column(child, "PNUMBER");
+            taken.CommonID = "PermitN1";
+            Ok(taken.Update());
 
             Ok(child.AddFullForeignKeyReference(family.Name, parent.CommonID, out columns, out constraint, out links, "PermitNo"));
             Save(child, constraint, links);
             Assert.Equal("PERMITN1", ((IColumn)columns[0]).Name);
+            Assert.Equal("PermitN2", ((IColumn)columns[0]).CommonID);
             string first = "FK_" + child.Name + "_" + parent.Name;
             Assert.Equal(first.Substring(0, first.Length - 1) + "1", constraint.Name);
 
@@ -70,6 +76,7 @@ namespace Welririx.MetaData.Tests
                 referencing.Cast<ColumnConstraintLink>().Select(l => l.Column.Name + ">" + l.ReferencedColumn.Name).OrderBy(n => n));
             Assert.Equal(new[] { child.Name + ".PERMITN1", child.Name + ".PERMITNO" },
                 ((IColumn)parent.Columns[0]).GetAssociatedColumnReferences().Select(r => r.Table + "." + r.Column).OrderBy(n => n));
+            Assert.Empty(Column(parent, "HOLDER").GetAssociatedColumnReferences());
         }
 
         [Fact]

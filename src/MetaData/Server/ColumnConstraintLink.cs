@@ -610,7 +610,9 @@ namespace Welririx.MetaData
         public Result AddItemUseParentLineage(IColumnConstraintLink item)
         {
             this.UseParentLineage = true;
-            return this.Add(item);
+            Result oResult = this.Add(item);
+            this.UseParentLineage = false;
+            return oResult;
         }
 
         public Result LoadReferencingLinks(int iTableKey)

@@ -64,6 +64,7 @@ namespace Welririx.MetaData
             }
             if (res.IsSuccess && !res.IsNoDataFound)
             {
+                this.AfterPage -= new EventHandler<PagerEventArgs>(LoadDomainInDataSet_AfterPage);
                 this.AfterPage += new EventHandler<PagerEventArgs>(LoadDomainInDataSet_AfterPage);
                 LoadDomainInDataSet_AfterPage(this, null);
             }
@@ -79,8 +80,8 @@ namespace Welririx.MetaData
         {
             DataSetPager objDomainData;
             object keyVal = this.GetDataValue("TABLEKEY");
-            LoadDomainInfo(false, Convert.ToInt32(keyVal), null, null, out objDomainData);
-            LoadDomainInDataSet(objDomainData);
+            if (LoadDomainInfo(false, Convert.ToInt32(keyVal), null, null, out objDomainData).IsSuccess)
+                LoadDomainInDataSet(objDomainData);
 
             if (this.CollectionPaged != null)
             {
@@ -151,6 +152,7 @@ namespace Welririx.MetaData
 
             if (result.IsSuccess)
             {
+                this.AfterPage -= new EventHandler<PagerEventArgs>(LoadPrimaryKeyColumns_AfterPage);
                 this.AfterPage += new EventHandler<PagerEventArgs>(LoadPrimaryKeyColumns_AfterPage);
                 LoadPrimaryKeyColumns_AfterPage(this, null);
             }

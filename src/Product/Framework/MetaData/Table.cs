@@ -441,9 +441,12 @@ namespace Welririx.MetaData
 			//if one enumeration is text, the whole enumeration group becomes char as a precaution
 			if (oResult.IsSuccess)
 			{
-				if (dstResult.Tables[0].Rows[0]["ENUMVAL"].ToString().IndexOf("\'") > - 1)
+				foreach (DataRow dr in dstResult.Tables[0].Rows)
 				{
-					oSqlType = SqlDatabaseType.MemoType;
+					if (dr["ENUMVAL"].ToString().IndexOf("\'") > - 1)
+					{
+						oSqlType = SqlDatabaseType.MemoType;
+					}
 				}
 			}
 
@@ -632,7 +635,7 @@ namespace Welririx.MetaData
 					+ sCOLUMNTOCHECK  
 					+ " FROM METADATA." 
 					+ sTABLETOCHECK 
-					+ " WHERE NAME LIKE '" 
+					+ " WHERE " + sCOLUMNTOCHECK + " LIKE '" 
 					+ EscapeSqlValue(strModfiedVal.ToUpper()) 
 					+ "' "; 
 
@@ -686,7 +689,7 @@ namespace Welririx.MetaData
 			ArrayList alIdentitySeeds = new ArrayList(); 
 
 			string strSql =
-				"select max( tableKey ) from METADATA.DBTABLE"; 
+				"select coalesce( max( tableKey ), 0 ) from METADATA.DBTABLE"; 
 
 			// get exisitng products pdm provider configured in web.config
 			oResult =  Welririx.MetaData.ProductFamily.GetDataBaseNames(this.UserInfo.GetProvider(), out alDatabaseNames);
@@ -695,6 +698,8 @@ namespace Welririx.MetaData
 			{
 				//grab busines database's current identity seed 
 				oResult = DataServices.ExecSQL(this.UserInfo.GetProvider(), strSql, null, out dsResult);		
+				if (oResult.HasFailed)
+					return oResult;
 				if (dsResult.Tables[0].Rows.Count > 0)
 				{
 					alIdentitySeeds.Add( (int)dsResult.Tables[0].Rows[0][0] );
@@ -704,9 +709,11 @@ namespace Welririx.MetaData
 				//grab the versioned databases' current idenity seed
 				foreach (string strDatabase in alDatabaseNames)
 				{
-					strSql = "select max( tableKey ) from " + strDatabase + ".METADATA.DBTABLE"; 
+					strSql = "select coalesce( max( tableKey ), 0 ) from " + strDatabase + ".METADATA.DBTABLE"; 
 					
 					oResult = DataServices.ExecSQL(this.UserInfo.GetProvider(), strSql, null, out dsResult);		
+					if (oResult.HasFailed)
+						return oResult;
 					if (dsResult.Tables[0].Rows.Count > 0)
 					{
 						alIdentitySeeds.Add( (int)dsResult.Tables[0].Rows[0][0] );
@@ -737,6 +744,8 @@ namespace Welririx.MetaData
 							+ " )";
 
 						oResult = DataServices.ExecSQL(this.UserInfo.GetProvider(), strSql, null, out dsResult);																	
+						if (oResult.HasFailed)
+							break;
 					}					
 				}
 			}
@@ -751,7 +760,7 @@ namespace Welririx.MetaData
 			oResult = BeginTransaction(ProviderName + "_TableDuplication");
 			if (oResult.IsSuccess)
 			{
-				oResult = Add();
+				oResult = AddTable();
 			}
 			if (oResult.IsSuccess)
 			{

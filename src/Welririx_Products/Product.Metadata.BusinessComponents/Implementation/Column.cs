@@ -139,7 +139,8 @@ namespace Welririx.MetaData
                 oResult += oConstraint.Delete();
             }
 
-            oResult = base.BeginTransaction("D_1072_2");
+            if (oResult.IsSuccess)
+                oResult = base.BeginTransaction("D_1072_2");
 
             if (oResult.IsSuccess)
             {
@@ -228,11 +229,12 @@ Inner Join metadata.DBCOLUMNCONSTRAINTLINK linkedColumn On linkedColumn.COLUMNKE
 Inner Join metadata.DBCOLUMN sourceColumn On sourceColumn.COLUMNKEY = linkedColumn.REFCOLUMNKEY
 Inner Join metadata.DBTABLE sourceTable On sourceTable.TABLEKEY = sourceColumn.TABLEKEY
 Inner Join metadata.PRODUCTFAMILY sourcePF On sourcePF.PRODFAMILYKEY = sourceTable.PRODFAMILYKEY
-Where sourcePF.NAME = @productFamily And sourceTable.COMMONID = @tableName
+Where sourcePF.NAME = @productFamily And sourceTable.COMMONID = @tableName And sourceColumn.COLUMNKEY = @columnKey
 ";
             DBParameterCollection parameterCollection = new DBParameterCollection();
             parameterCollection.Add(new DBParameter("@productFamily", Table.ProductFamily.Name));
-            parameterCollection.Add(new DBParameter("@tableName", Table.Name));
+            parameterCollection.Add(new DBParameter("@tableName", Table.CommonID));
+            parameterCollection.Add(new DBParameter("@columnKey", this.Key));
             IDataReader results;
             Result sqlResult = DataServices.ExecSQL(this.GetProvider(), sQuery, parameterCollection, out results);
             sqlResult.Assert();
@@ -253,13 +255,15 @@ Where sourcePF.NAME = @productFamily And sourceTable.COMMONID = @tableName
             System.Data.DataSet oDataSet = null;
             System.Collections.ArrayList oDBNames;
             System.Collections.ArrayList oCurrentMaxPK = new System.Collections.ArrayList();
-            string sQuery = @"select max( columnKey ) from METADATA.DBCOLUMN";
+            string sQuery = @"select coalesce( max( columnKey ), 0 ) from METADATA.DBCOLUMN";
 
             oResult = ProductFamily.GetDataBaseNames(this.GetProvider(), out oDBNames);
 
             if (oDBNames != null && oResult.IsSuccess)
             {
                 oResult = DataServices.ExecSQL(this.GetProvider(), sQuery, null, out oDataSet);
+                if (oResult.HasFailed)
+                    return oResult;
                 if (oDataSet.Tables[0].Rows.Count > 0)
                 {
                     oCurrentMaxPK.Add(Convert.ToInt32(oDataSet.Tables[0].Rows[0][0]));
@@ -267,8 +271,10 @@ Where sourcePF.NAME = @productFamily And sourceTable.COMMONID = @tableName
 
                 foreach (string s in oDBNames)
                 {
-                    sQuery = "select max( columnKey ) from " + s + ".METADATA.DBCOLUMN";
+                    sQuery = "select coalesce( max( columnKey ), 0 ) from " + s + ".METADATA.DBCOLUMN";
                     oResult = DataServices.ExecSQL(this.GetProvider(), sQuery, null, out oDataSet);
+                    if (oResult.HasFailed)
+                        return oResult;
                     if (oDataSet.Tables[0].Rows.Count > 0)
                     {
                         oCurrentMaxPK.Add(Convert.ToInt32(oDataSet.Tables[0].Rows[0][0]));
@@ -289,6 +295,8 @@ Where sourcePF.NAME = @productFamily And sourceTable.COMMONID = @tableName
                     {
                         sQuery = "DBCC CHECKIDENT( '" + s + ".METADATA.DBCOLUMN', RESEED, " + oCurrentMaxPK[oCurrentMaxPK.Count - 1] + " )";
                         oResult = DataServices.ExecSQL(this.GetProvider(), sQuery, null, out oDataSet);
+                        if (oResult.HasFailed)
+                            break;
                     }
                 }
             }
@@ -305,16 +313,16 @@ Where sourcePF.NAME = @productFamily And sourceTable.COMMONID = @tableName
         {
             Result oResult = Result.Success;
             /*
-             * add can internally fire the versioing mechanism,
-             * so we want to keep the whole thing in one transaction for 
-             * possible rollback.
+             * the add and the update of the old version tables
+             * are kept in one transaction for possible rollback.
              */
             oResult = base.BeginTransaction(this.ProviderName + "_ColumnDuplication");
 
             if (oResult.IsSuccess)
             {
-                oResult = this.Add();
-                oResult = Welririx.MetaData.Table.UpdateOldVersionTables(this.GetProvider(), this.Table.Key);
+                oResult = this.AddColumn();
+                if (oResult.IsSuccess)
+                    oResult = Welririx.MetaData.Table.UpdateOldVersionTables(this.GetProvider(), this.Table.Key);
             }
 
             if (oResult.IsSuccess)
@@ -425,8 +433,8 @@ Where sourcePF.NAME = @productFamily And sourceTable.COMMONID = @tableName
         {
             Result oResult = Result.Success;
 
-            string sSQL = "SELECT COLUMNKEY FROM METADATA.DBCOLUMN WHERE TABLEKEY = {0} AND COMMONID LIKE '{1}' AND DOMAINKEY = 1";
-            string sSQL2 = "SELECT COL.COLUMNKEY FROM METADATA.DBCOLUMN COL, METADATA.DBCOLUMN DOM WHERE COL.TABLEKEY = {0} AND DOM.COLUMNKEY = COL.DOMAINKEY AND DOM.COMMONID LIKE '{1}'";
+            string sSQL = "SELECT COLUMNKEY FROM METADATA.DBCOLUMN WHERE TABLEKEY = {0} AND COMMONID = '{1}' AND DOMAINKEY = 1";
+            string sSQL2 = "SELECT COL.COLUMNKEY FROM METADATA.DBCOLUMN COL, METADATA.DBCOLUMN DOM WHERE COL.TABLEKEY = {0} AND DOM.COLUMNKEY = COL.DOMAINKEY AND DOM.COMMONID = '{1}'";
 
             int iTableKey = this.Table.Key;
             string sCommonID = this.CommonID;
