@@ -42,7 +42,7 @@ namespace Welririx.Core
     /// </summary>
     public enum ResultKeys : long
     {
-        COMPONENT_WARNINGNOTLOADED = ResultStatus.Created,
+        COMPONENT_WARNINGNOTLOADED = (long)ResultStatus.Created,
         COMPONENT_ERRORINVALIDRECORD = 2028,
         COMPONENT_ERRORNOTEFFECTIVE = 2029,
         COMPONENT_ERRORINVALIDVALUE = 28011

@@ -77,7 +77,7 @@ namespace Welririx.Core
             get
             {
                 CDBProvider provider;
-                SysConfig.GetProvider(((XmlElement)SettingsElement("Providers")).GetAttribute("default"), out provider);
+                SysConfig.GetProvider(((XmlElement)SettingsElement("Providers")).GetAttribute("default"), out provider).Assert();
                 return provider;
             }
         }
@@ -171,7 +171,7 @@ namespace Welririx.Core
 
         /// <summary>
         /// The component classes of the loaded assemblies, in load order; read again once another
-        /// assembly is loaded.
+        /// assembly is loaded, also while they are being read.
         /// </summary>
         internal static List<Type> ComponentTypes
         {
@@ -179,11 +179,12 @@ namespace Welririx.Core
             {
                 lock (s_sync)
                 {
-                    if (s_componentTypes == null)
+                    while (s_componentTypes == null)
                     {
                         AppDomain.CurrentDomain.AssemblyLoad -= ForgetComponentTypes;
                         AppDomain.CurrentDomain.AssemblyLoad += ForgetComponentTypes;
                         List<Type> found = new List<Type>();
+                        s_componentTypes = found;
                         foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                         {
                             if (assembly.IsDynamic) continue;
@@ -192,7 +193,6 @@ namespace Welririx.Core
                             catch (ReflectionTypeLoadException e) { types = e.Types; }
                             found.AddRange(Array.FindAll(types, type => type != null && typeof(Component).IsAssignableFrom(type)));
                         }
-                        s_componentTypes = found;
                     }
                     return s_componentTypes;
                 }

@@ -2,6 +2,7 @@ using System;
 using Welririx.Core;
 using Xunit;
 using static Welririx.MetaData.Tests.Meta;
+using static Welririx.MetaData.Tests.Rows;
 
 namespace Welririx.MetaData.Tests
 {
@@ -115,6 +116,10 @@ namespace Welririx.MetaData.Tests
             table.Name = Unique("ROLLED").ToUpperInvariant();
             table.CommonID = "Rolled";
             table.ProductFamily = Family();
+            Column kept = New<Column>("Welririx.MetaData.Column");
+            kept.Name = "KEPT";
+            kept.CommonID = "Kept";
+            table.Columns.Add(kept);
             Column reserved = New<Column>("Welririx.MetaData.Column");
             reserved.Name = "SELECT";
             reserved.CommonID = "Selection";
@@ -127,6 +132,10 @@ namespace Welririx.MetaData.Tests
             Table loaded = New<Table>("Welririx.MetaData.Table");
             loaded.Key = table.Key;
             Assert.True(loaded.LoadByKey().IsNoDataFound);
+            Assert.False(table.CheckInDatabase().IsSuccess);
+            reserved.Name = "SELECTED";
+            Ok(table.Add());
+            Assert.Equal(2, ((ColumnCollection)Reloaded(table, "TABLEKEY").Columns).Count);
         }
 
         [Fact]

@@ -538,7 +538,8 @@ namespace Welririx.Core.Business
 
         /// <summary>
         /// Inserts the row: takes a new identity key, fills AddedBy, runs the checks and inserts
-        /// the fields that are not null; then, when asked, writes the child collections.
+        /// the fields that are not null; then, when asked, writes the child collections. Should the
+        /// transaction the row was inserted in roll back, the component is no longer in the database.
         /// </summary>
         protected Result AddInternal()
         {
@@ -574,6 +575,7 @@ namespace Welririx.Core.Business
                 Data.SetClean();
                 _isLoaded = true;
                 _inDatabase = true;
+                DbSession.OnRollback(GetProvider(), () => _inDatabase = _isLoaded = false);
                 if (ProcessCollectionsRecursively) result += ProcessCollections();
                 return result;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml;
 
 namespace Welririx.Core.AgencyUtils
@@ -42,7 +43,7 @@ namespace Welririx.Core.AgencyUtils
         public static Result DeleteCompFamNode(XmlDocument doc, string owner, string productFamily)
         {
             bool removed = false;
-            foreach (XmlElement node in doc.SelectNodes("//ComponentFamily"))
+            foreach (XmlElement node in doc.SelectNodes("//ComponentFamily").Cast<XmlElement>().ToList())
             {
                 if (string.Equals(node.GetAttribute("owner"), owner, StringComparison.OrdinalIgnoreCase)
                     && string.Equals(node.GetAttribute("name"), productFamily, StringComparison.OrdinalIgnoreCase))

@@ -77,7 +77,8 @@ namespace Welririx.Core.Data
 
     /// <summary>
     /// The connection and transaction a thread holds on one provider. Transactions nest by name:
-    /// the outermost is a database transaction, the inner ones are savepoints.
+    /// the outermost is a database transaction, the inner ones are savepoints. What was asked to be
+    /// undone on rollback is undone when the transaction or savepoint it was asked in rolls back.
     /// </summary>
     internal sealed class DbSession
     {
@@ -87,6 +88,8 @@ namespace Welririx.Core.Data
         private readonly NpgsqlConnection _connection;
         private readonly NpgsqlTransaction _transaction;
         private readonly List<string> _names = new List<string>();
+        private readonly List<int> _undoMarks = new List<int>();
+        private readonly List<Action> _undo = new List<Action>();
 
         private DbSession(NpgsqlConnection connection)
         {
@@ -116,6 +119,7 @@ namespace Welririx.Core.Data
                     session._transaction.Save("sp" + session._names.Count);
                 }
                 session._names.Add(name);
+                session._undoMarks.Add(session._undo.Count);
                 return Result.Success;
             }
             catch (Exception e)
@@ -142,14 +146,27 @@ namespace Welririx.Core.Data
                 return Result.Success;
             }
             int depth = session._names.LastIndexOf(name);
+            int mark = session._undoMarks[depth];
             session._names.RemoveRange(depth, session._names.Count - depth);
+            session._undoMarks.RemoveRange(depth, session._undoMarks.Count - depth);
+            if (!commit)
+            {
+                for (int i = session._undo.Count - 1; i >= mark; i--) session._undo[i]();
+                session._undo.RemoveRange(mark, session._undo.Count - mark);
+            }
             try
             {
                 if (depth == 0)
                 {
                     Sessions.Remove(provider.ConnectionString);
-                    if (commit) session._transaction.Commit(); else session._transaction.Rollback();
-                    session._connection.Dispose();
+                    try
+                    {
+                        if (commit) session._transaction.Commit(); else session._transaction.Rollback();
+                    }
+                    finally
+                    {
+                        session._connection.Dispose();
+                    }
                 }
                 else if (commit)
                 {
@@ -165,6 +182,15 @@ namespace Welririx.Core.Data
             {
                 return new Result(2030, ResultSeverity.Error, e);
             }
+        }
+
+        /// <summary>
+        /// Has the action run if the thread's transaction on the provider, if there is one, rolls back.
+        /// </summary>
+        public static void OnRollback(CDBProvider provider, Action undo)
+        {
+            DbSession session;
+            if (Sessions.TryGetValue(provider.ConnectionString, out session)) session._undo.Add(undo);
         }
 
         /// <summary>

@@ -135,7 +135,7 @@ namespace Welririx.MetaData
 				result = new Result(-1, ResultSeverity.Error, ex);
 			}
 
-			if (filesToCompile == 0)
+			if (filesToCompile == 0 && result.IsSuccess)
 			{
 				result = new Result(0, ResultSeverity.Warning, 
 					String.Format(ServerApplication.Strings.LoadLocalString("CouldNotCompileNoFilesFoundWarning", this), productFamily));

@@ -57,7 +57,10 @@ namespace DBCodeGen
             {
                 Assembly assembly = AppDomain.CurrentDomain.GetAssemblies().LastOrDefault(a => !a.IsDynamic && a.GetType(className) != null);
                 string path = null;
-                if (assembly != null && !s_compiled.TryGetValue(assembly, out path)) path = assembly.Location;
+                lock (s_compiled)
+                {
+                    if (assembly != null && !s_compiled.TryGetValue(assembly, out path)) path = assembly.Location;
+                }
                 if (!string.IsNullOrEmpty(path)) references.Add(MetadataReference.CreateFromFile(path));
             }
 
