@@ -44,8 +44,8 @@ namespace Welririx.Core
     {
         COMPONENT_WARNINGNOTLOADED = (long)ResultStatus.Created,
         COMPONENT_ERRORINVALIDRECORD = 2028,
-        COMPONENT_ERRORNOTEFFECTIVE = 2029,
-        COMPONENT_ERRORINVALIDVALUE = 28011
+        COMPONENT_ERRORNOTEFFECTIVE = (long)ResultStatus.ComponentNotEffective,
+        COMPONENT_ERRORINVALIDVALUE = (long)ResultStatus.InvalidPropertyValue
     }
 
     /// <summary>
@@ -53,7 +53,7 @@ namespace Welririx.Core
     /// </summary>
     public static class ResultSystemCode
     {
-        public const long ComponentErrorNotEffective = 2029;
+        public const long ComponentErrorNotEffective = (long)ResultStatus.ComponentNotEffective;
     }
 
     /// <summary>
