@@ -444,7 +444,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				}
 				break;
 			case "ADDDTTM":
@@ -465,7 +465,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 				}
 				break;
 			case "COMMONID":
@@ -486,7 +486,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				}
 				break;
 			case "ENUMCOLLDESC":
@@ -507,7 +507,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				}
 				break;
 			case "ENUMCOLLKEY":
@@ -530,7 +530,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 				}
 				break;
 			case "MODBY":
@@ -551,7 +551,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				}
 				break;
 			case "MODDTTM":
@@ -572,7 +572,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 				}
 				break;
 			case "NAME":
@@ -593,7 +593,7 @@ public abstract class EnumerationGroupingBase
 				}
 				else
 				{
-					oResult = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				}
 				break;
 			default:

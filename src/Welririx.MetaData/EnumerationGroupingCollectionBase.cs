@@ -140,7 +140,7 @@ namespace Welririx.MetaData
 							_enumerationGroupingBaseData.SetNotNull(@"ENUMCOLLKEY");
 						}
 					} else { 
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString(@"Component_ErrorInvalidValue", new string[] {name, 
+						result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString(@"Component_ErrorInvalidValue", new string[] {name, 
 								typeof(int).ToString(), 
 								Convert.ToString(value)}));
 					}

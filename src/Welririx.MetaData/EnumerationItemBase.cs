@@ -757,7 +757,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				        }
 					    break;
                     }
@@ -786,7 +786,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 				        }
 					    break;
                     }
@@ -820,7 +820,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				        }
 					    break;
 					}
@@ -854,7 +854,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 				        }
 					    break;
 					}
@@ -883,7 +883,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				        }
 					    break;
 					}
@@ -911,7 +911,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 				        }
 					    break;
 					}
@@ -940,7 +940,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				        }
 					    break;
 					}
@@ -969,7 +969,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 				        }
 					    break;
                     }
@@ -998,7 +998,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				        }
 				        else
 				        {
-					        oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+					        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 				        }
 					    break;
                     }

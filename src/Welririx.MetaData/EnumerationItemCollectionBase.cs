@@ -332,7 +332,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        processResult = new Result(28011, ResultSeverity.FatalError,LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                        processResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.FatalError,LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                     }
                     break;
                 case "ENUMKEY":
@@ -365,7 +365,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        processResult = new Result(28011, ResultSeverity.FatalError,LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                        processResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.FatalError,LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                     }
                     break;				
                 default :

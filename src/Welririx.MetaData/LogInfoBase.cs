@@ -248,7 +248,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
                     }
                     break;
                 case "ADDDTTM":
@@ -269,7 +269,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime" , Convert.ToString(value)));
                     }
                     break;
                 case "ERROR":
@@ -290,7 +290,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
                     }
                     break;
                 case "LOGKEY":
@@ -312,7 +312,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.Int32" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.Int32" , Convert.ToString(value)));
                     }
                     break;
                 case "MODBY":
@@ -333,7 +333,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
                     }
                     break;
                 case "MODDTTM":
@@ -354,7 +354,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime" , Convert.ToString(value)));
                     }
                     break;
                 case "SQLSTMT":
@@ -375,7 +375,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String" , Convert.ToString(value)));
                     }
                     break;
                 default:

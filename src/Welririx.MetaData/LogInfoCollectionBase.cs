@@ -123,7 +123,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        functionReturnValue = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.Int32" , Convert.ToString(value)));
+                        functionReturnValue = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.Int32" , Convert.ToString(value)));
                     }
                     break;
                 default:

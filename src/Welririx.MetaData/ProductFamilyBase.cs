@@ -604,7 +604,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("ADDBY"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 
 					break;
 				case "ADDDTTM":
@@ -620,7 +620,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("ADDDTTM"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
 
 					break;
 				case "ENHTABLE":
@@ -636,7 +636,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("ENHTABLE"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 
 					break;
 				case "MODBY":
@@ -652,7 +652,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("MODBY"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 
 					break;
 				case "MODDTTM":
@@ -668,7 +668,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("MODDTTM"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
 
 					break;
 				case "NAME":
@@ -686,7 +686,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("NAME"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 
 					break;
 				case "OWNER":
@@ -702,7 +702,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("OWNER"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 
 					break;
 				case "PRODFAMILYKEY":
@@ -721,7 +721,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("PRODFAMILYKEY"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 
 					break;
 				case "SYSTEMLICENSENAME":

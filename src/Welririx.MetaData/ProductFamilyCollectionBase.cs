@@ -135,7 +135,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result(28011L, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				default:
