@@ -102,7 +102,7 @@ public abstract class EnumerationGroupingBase
 		{
 			IComponent col;
 			Result res = this.GetChild("Welririx.MetaData.EnumerationItemCollection", "EnumerationItems", out col);
-			if (res[0].Code == 30)
+			if (res[0].Code == (long)ResultStatus.Created)
 			{
 				((IEnumerationItemCollectionBase)((IEnumerationItemCollection)col)).EnumerationGrouping = _enumerationGroupingBaseData.ENUMCOLLKEY;
 			}

@@ -185,7 +185,7 @@ namespace Welririx.MetaData
 				// registered as a child to this and any changes to the
 				// child will be noted.
 				oResult = GetChild("Welririx.MetaData.EnumerationGrouping", "EnumerationGrouping", ref oBaseClass, true);
-				if((oResult[0]).Code == 30)
+				if((oResult[0]).Code == (long)ResultStatus.Created)
 				{
 					((IEnumerationGroupingBase)((IEnumerationGrouping)oBaseClass)).Key = _enumerationItemBaseData.ENUMCOLLKEY;
 				}
@@ -405,7 +405,7 @@ if (((IComponent)this.EnumerationGrouping).IsNullRec || IsNull("ENUMCOLLKEY") ||
 				}
 				else if (IsDirty("ENUMCOLLKEY") && ((IComponent)this.EnumerationGrouping).IsEffective == false && ((IReadOnlyComponent)this.EnumerationGrouping).IsLoaded)
 				{
-					oResult = oResult.Add(new Result(2029,ResultSeverity.Error,LoadLocalString("Component_ErrorNotEffective", "EnumerationGrouping")));
+					oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective,ResultSeverity.Error,LoadLocalString("Component_ErrorNotEffective", "EnumerationGrouping")));
 				}
 				else
 				{

@@ -254,7 +254,7 @@ namespace Welririx.MetaData
 			{
 				IComponent child;
 				Result result = GetChild("Welririx.MetaData.TableCollection", "Tables", out child);
-				if(result[0].Code == 30L) ((ITableCollectionBase)(ITableCollection)child).ProductFamily = this._productFamilyBaseData.PRODFAMILYKEY;
+				if(result[0].Code == (long)ResultStatus.Created) ((ITableCollectionBase)(ITableCollection)child).ProductFamily = this._productFamilyBaseData.PRODFAMILYKEY;
 				return (ITableCollection)child;
 			}
 		}
