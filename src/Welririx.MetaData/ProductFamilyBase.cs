@@ -406,7 +406,7 @@ namespace Welririx.MetaData
 						oTable.ProductFamily = "MetaData";
 						oTable.HasNullRec = true;
 						oTable.Moniker = "Welririx.MetaData.ProductFamily";
-						oTable.TableType = (Welririx.Core.Data.TableType)'T';
+						oTable.TableType = Welririx.Core.Data.TableType.Table;
 
 						// Adding SchemaTable Columns
 						SchemaColumn oColumnADDBY = new SchemaColumn();
