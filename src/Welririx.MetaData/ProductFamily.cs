@@ -339,14 +339,14 @@ namespace Welririx.MetaData
             result = GetDataBaseNames(UserInfo.GetProvider(), out aMetaDB);
             foreach (string _sDB in aMetaDB)
             {
-                result = this.AddOlderVersionedColumn(_sDB);
+                result = this.AddOlderVersionedProductFamily(_sDB);
                 if(result.HasFailed)
                     break;
             }
             return result;
         }
 
-        private Result AddOlderVersionedColumn(string sProviderName)
+        private Result AddOlderVersionedProductFamily(string sProviderName)
         {
             Result result = Result.Success;
             CDBProvider oProvider;
