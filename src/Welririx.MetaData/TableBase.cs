@@ -75,13 +75,13 @@ namespace Welririx.MetaData
         {
             get
             {
-                Welririx.Core.Business.IComponent qcoComponent;
-                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.CheckConstraintCollection", "CheckConstraints", out qcoComponent);
+                Welririx.Core.Business.IComponent oComponent;
+                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.CheckConstraintCollection", "CheckConstraints", out oComponent);
                 if (r[0].Code == (long)ResultStatus.Created)
                 {
-                    ((Welririx.MetaData.ICheckConstraintCollectionBase)((Welririx.MetaData.ICheckConstraintCollection)qcoComponent)).Table=this._tableBaseData.TABLEKEY;
+                    ((Welririx.MetaData.ICheckConstraintCollectionBase)((Welririx.MetaData.ICheckConstraintCollection)oComponent)).Table=this._tableBaseData.TABLEKEY;
                 }
-                return (Welririx.MetaData.ICheckConstraintCollection)qcoComponent;
+                return (Welririx.MetaData.ICheckConstraintCollection)oComponent;
              }
          }
     
@@ -92,13 +92,13 @@ namespace Welririx.MetaData
         {
             get
             {
-                Welririx.Core.Business.IComponent qcoComponent;
-                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.ColumnCollection", "Columns", out qcoComponent);
+                Welririx.Core.Business.IComponent oComponent;
+                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.ColumnCollection", "Columns", out oComponent);
                 if (r[0].Code == (long)ResultStatus.Created)
                 {
-                    ((Welririx.MetaData.IColumnCollectionBase)((Welririx.MetaData.IColumnCollection)qcoComponent)).Table=this._tableBaseData.TABLEKEY;
+                    ((Welririx.MetaData.IColumnCollectionBase)((Welririx.MetaData.IColumnCollection)oComponent)).Table=this._tableBaseData.TABLEKEY;
                 }
-                return (Welririx.MetaData.IColumnCollection)qcoComponent;
+                return (Welririx.MetaData.IColumnCollection)oComponent;
              }
          }
     
@@ -109,13 +109,13 @@ namespace Welririx.MetaData
         {
             get
             {
-                Welririx.Core.Business.IComponent qcoComponent;
-                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.ConstraintCollection", "Constraints", out qcoComponent);
+                Welririx.Core.Business.IComponent oComponent;
+                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.ConstraintCollection", "Constraints", out oComponent);
                 if (r[0].Code == (long)ResultStatus.Created)
                 {
-                    ((Welririx.MetaData.IConstraintCollectionBase)((Welririx.MetaData.IConstraintCollection)qcoComponent)).Table=this._tableBaseData.TABLEKEY;
+                    ((Welririx.MetaData.IConstraintCollectionBase)((Welririx.MetaData.IConstraintCollection)oComponent)).Table=this._tableBaseData.TABLEKEY;
                 }
-                return (Welririx.MetaData.IConstraintCollection)qcoComponent;
+                return (Welririx.MetaData.IConstraintCollection)oComponent;
              }
          }
     
@@ -126,13 +126,13 @@ namespace Welririx.MetaData
         {
             get
             {
-                Welririx.Core.Business.IComponent qcoComponent;
-                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.IndexCollection", "Indices", out qcoComponent);
+                Welririx.Core.Business.IComponent oComponent;
+                Welririx.Core.Result r = base.GetChild("Welririx.MetaData.IndexCollection", "Indices", out oComponent);
                 if (r[0].Code == (long)ResultStatus.Created)
                 {
-                    ((Welririx.MetaData.IIndexCollectionBase)((Welririx.MetaData.IIndexCollection)qcoComponent)).Table=this._tableBaseData.TABLEKEY;
+                    ((Welririx.MetaData.IIndexCollectionBase)((Welririx.MetaData.IIndexCollection)oComponent)).Table=this._tableBaseData.TABLEKEY;
                 }
-                return (Welririx.MetaData.IIndexCollection)qcoComponent;
+                return (Welririx.MetaData.IIndexCollection)oComponent;
              }
          }
     
@@ -143,13 +143,13 @@ namespace Welririx.MetaData
         {
             get
             {
-                Welririx.Core.Business.IComponent qcoComponent;
-                Welririx.Core.Result r = base.GetChild("Welririx.Core.Reporting.AdhocReportCollection", "ReportTable", out qcoComponent);
+                Welririx.Core.Business.IComponent oComponent;
+                Welririx.Core.Result r = base.GetChild("Welririx.Core.Reporting.AdhocReportCollection", "ReportTable", out oComponent);
                 if (r[0].Code == (long)ResultStatus.Created)
                 {
-                    ((Welririx.Core.Reporting.IAdhocReportCollectionBase)((Welririx.Core.Reporting.IAdhocReportCollection)qcoComponent)).ReportTable=this._tableBaseData.TABLEKEY;
+                    ((Welririx.Core.Reporting.IAdhocReportCollectionBase)((Welririx.Core.Reporting.IAdhocReportCollection)oComponent)).ReportTable=this._tableBaseData.TABLEKEY;
                 }
-                return (Welririx.Core.Reporting.IAdhocReportCollection)qcoComponent;
+                return (Welririx.Core.Reporting.IAdhocReportCollection)oComponent;
              }
          }
     
@@ -409,23 +409,23 @@ namespace Welririx.MetaData
             {
                 if (CanAutoLoad("PRODFAMILYKEY")) { LoadByKey(); }
                 Result r = null;
-                Welririx.Core.Business.IComponent qcoComponent = null;
+                Welririx.Core.Business.IComponent oComponent = null;
                 if (this._tableBaseData.PRODFAMILYKEY == Welririx.Core.Business.NullDefault.IntDefault)
                 {
                      this._tableBaseData.PRODFAMILYKEY = (System.Int32) 1;
                      this._tableBaseData.SetNotNull("PRODFAMILYKEY");
                 }
-                r = base.GetChild("Welririx.MetaData.ProductFamily", "ProductFamily", ref qcoComponent, true);
+                r = base.GetChild("Welririx.MetaData.ProductFamily", "ProductFamily", ref oComponent, true);
                 if (r[0].Code == (long)ResultStatus.Created)
                 {
-                     ((Welririx.MetaData.IProductFamilyBase)((Welririx.MetaData.IProductFamily)qcoComponent)).ProductFamilyKey=this._tableBaseData.PRODFAMILYKEY;
+                     ((Welririx.MetaData.IProductFamilyBase)((Welririx.MetaData.IProductFamily)oComponent)).ProductFamilyKey=this._tableBaseData.PRODFAMILYKEY;
                 }
-                else if (qcoComponent != null)
+                else if (oComponent != null)
                 {
-                     this._tableBaseData.PRODFAMILYKEY = ((Welririx.MetaData.IProductFamilyBase)((Welririx.MetaData.IProductFamily)qcoComponent)).ProductFamilyKey;
+                     this._tableBaseData.PRODFAMILYKEY = ((Welririx.MetaData.IProductFamilyBase)((Welririx.MetaData.IProductFamily)oComponent)).ProductFamilyKey;
                      base.InternalOnPropertyChanged("PRODFAMILYKEY",  this._tableBaseData.PRODFAMILYKEY);
                 }
-                return (Welririx.MetaData.IProductFamily)qcoComponent;
+                return (Welririx.MetaData.IProductFamily)oComponent;
             }
             set 
             {
