@@ -412,7 +412,7 @@ namespace Welririx.MetaData
                 Welririx.Core.Business.IComponent oComponent = null;
                 if (this._tableBaseData.PRODFAMILYKEY == Welririx.Core.Business.NullDefault.IntDefault)
                 {
-                     this._tableBaseData.PRODFAMILYKEY = (System.Int32) 1;
+                     this._tableBaseData.PRODFAMILYKEY = 1;
                      this._tableBaseData.SetNotNull("PRODFAMILYKEY");
                 }
                 r = base.GetChild("Welririx.MetaData.ProductFamily", "ProductFamily", ref oComponent, true);
@@ -441,7 +441,7 @@ namespace Welririx.MetaData
                 if (value == null || ((Welririx.MetaData.IProductFamilyBase)value).ProductFamilyKey == 0)
                 {
                      base.RemoveChild("Welririx.MetaData.ProductFamily", "ProductFamily");
-                     this._tableBaseData.PRODFAMILYKEY = (System.Int32) 1;
+                     this._tableBaseData.PRODFAMILYKEY = 1;
                 }
                 else
                 {
@@ -634,7 +634,7 @@ namespace Welririx.MetaData
                 if (CanAutoLoad("TABLETYPE")) { LoadByKey(); }
                 string s = this._tableBaseData.TABLETYPE;
                 if (s.Length == 0)
-                    return (Welririx.MetaData.TableType)Welririx.MetaData.TableType.Unknown;
+                    return Welririx.MetaData.TableType.Unknown;
                 else return (Welririx.MetaData.TableType)s[0]; 
             }
             set 
@@ -1565,20 +1565,20 @@ namespace Welririx.MetaData
             this._tableBaseData.ADDDTTM = Welririx.Core.Business.NullDefault.DateTimeDefault;
             this._tableBaseData.COMMONID = Welririx.Core.Business.NullDefault.StringDefault;
             this._tableBaseData.LATESTCHANGEDTTM = Welririx.Core.Business.NullDefault.DateTimeDefault;
-            this._tableBaseData.LICENSED = (System.String)"N";
+            this._tableBaseData.LICENSED = "N";
             this._tableBaseData.MODBY = Welririx.Core.Business.NullDefault.StringDefault;
             this._tableBaseData.MODDTTM = Welririx.Core.Business.NullDefault.DateTimeDefault;
             this._tableBaseData.NAME = Welririx.Core.Business.NullDefault.StringDefault;
-            this._tableBaseData.NULLRECFLAG = (System.String)"N";
+            this._tableBaseData.NULLRECFLAG = "N";
             this._tableBaseData.OLDKEY = Welririx.Core.Business.NullDefault.IntDefault;
             this._tableBaseData.PRODFAMILYKEY = Welririx.Core.Business.NullDefault.IntDefault;
             this._tableBaseData.REMARKS = Welririx.Core.Business.NullDefault.StringDefault;
-            this._tableBaseData.STATUS = (System.Int16)0;
+            this._tableBaseData.STATUS = 0;
             this._tableBaseData.SYNCHRONIZEDDTTM = Welririx.Core.Business.NullDefault.DateTimeDefault;
             this._tableBaseData.SYSTEMLICENSE = Welririx.Core.Business.NullDefault.StringDefault;
             this._tableBaseData.TABLEDESC = Welririx.Core.Business.NullDefault.StringDefault;
             this._tableBaseData.TABLEKEY = Welririx.Core.Business.NullDefault.IntDefault;
-            this._tableBaseData.TABLETYPE = (System.String)"T";
+            this._tableBaseData.TABLETYPE = "T";
             base.SetDefaultValues();
         }
     }

@@ -360,11 +360,11 @@ public class TableCollectionBase : ComponentCollection, ITableCollectionBase
         _tableBaseData.ADDDTTM = NullDefault.DateTimeDefault;
         _tableBaseData.COMMONID = NullDefault.StringDefault;
         _tableBaseData.LATESTCHANGEDTTM = NullDefault.DateTimeDefault;
-        _tableBaseData.LICENSED = ("N");
+        _tableBaseData.LICENSED = "N";
         _tableBaseData.MODBY = NullDefault.StringDefault;
         _tableBaseData.MODDTTM = NullDefault.DateTimeDefault;
         _tableBaseData.NAME = NullDefault.StringDefault;
-        _tableBaseData.NULLRECFLAG = ("N");
+        _tableBaseData.NULLRECFLAG = "N";
         _tableBaseData.OLDKEY = NullDefault.IntDefault;
         _tableBaseData.PRODFAMILYKEY = NullDefault.IntDefault;
         _tableBaseData.REMARKS = NullDefault.StringDefault;
@@ -373,7 +373,7 @@ public class TableCollectionBase : ComponentCollection, ITableCollectionBase
         _tableBaseData.SYSTEMLICENSE = NullDefault.StringDefault;
         _tableBaseData.TABLEDESC = NullDefault.StringDefault;
         _tableBaseData.TABLEKEY = NullDefault.IntDefault;
-        _tableBaseData.TABLETYPE = ("T");
+        _tableBaseData.TABLETYPE = "T";
         base.SetDefaultValues();
     }
 }
