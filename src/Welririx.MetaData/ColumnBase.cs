@@ -231,7 +231,7 @@ namespace Welririx.MetaData
 				IComponent oComponent;
 				Result oResult = base.GetChild("Welririx.MetaData.CheckConstraintCollection", "CheckConstraints", out oComponent);
 
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == (long)ResultStatus.Created)
 				{
 					((ICheckConstraintCollectionBase)((ICheckConstraintCollection)oComponent)).Column = this._columnBaseData.COLUMNKEY;
 				}
@@ -252,7 +252,7 @@ namespace Welririx.MetaData
 				IComponent oComponent;
 				Result oResult = base.GetChild("Welririx.MetaData.ColumnConstraintLinkCollection", "ColumnConstraintLinks", out oComponent);
 
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == (long)ResultStatus.Created)
 				{
 					((IColumnConstraintLinkCollectionBase)((IColumnConstraintLinkCollection)oComponent)).Column = this._columnBaseData.COLUMNKEY;
 				}
@@ -273,7 +273,7 @@ namespace Welririx.MetaData
 				IComponent oComponent;
 				Result oResult = base.GetChild("Welririx.MetaData.ColumnIndexLinkCollection", "ColumnIndexLinks", out oComponent);
 
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == (long)ResultStatus.Created)
 				{
 					((IColumnIndexLinkCollectionBase)((IColumnIndexLinkCollection)oComponent)).Column = this._columnBaseData.COLUMNKEY;
 				}
@@ -677,7 +677,7 @@ namespace Welririx.MetaData
 					oResult = base.GetChild( "Welririx.MetaData.Column", "Domain", ref oComponent, true);
 				}
 				
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == (long)ResultStatus.Created)
 				{
 					((IColumnBase)((IColumn)oComponent)).Key = this._columnBaseData.DOMAINKEY;
 				}
@@ -1275,7 +1275,7 @@ namespace Welririx.MetaData
 					oResult = base.GetChild( "Welririx.MetaData.Table", "Table", ref oComponent, true);
 				}
 				
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == (long)ResultStatus.Created)
 				{
 					((ITableBase)((ITable)oComponent)).Key = this._columnBaseData.TABLEKEY;
 				}
@@ -1446,7 +1446,7 @@ namespace Welririx.MetaData
 				}
 				else if (this.IsDirty("DOMAINKEY") && this.Domain.IsEffective == false && ((IReadOnlyComponent)this.Domain).IsLoaded == true)
 				{
-					oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { "Domain" })));
+					oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { "Domain" })));
 				}
 				else // Load now to prevent errors in a transactional environment
 				{
@@ -1466,7 +1466,7 @@ namespace Welririx.MetaData
 				}
 				else if (this.IsDirty("TABLEKEY") && this.Table.IsEffective == false && ((IReadOnlyComponent)this.Table).IsLoaded == true)
 				{
-					oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { "Table" })));
+					oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { "Table" })));
 				}
 				else // Load now to prevent errors in a transactional environment
 				{
@@ -2207,7 +2207,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2237,7 +2237,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(DateTime).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2267,7 +2267,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2296,7 +2296,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(int).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2326,7 +2326,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2356,7 +2356,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(Int16).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2386,7 +2386,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(Int16).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2416,7 +2416,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2446,7 +2446,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2476,7 +2476,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2506,7 +2506,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2536,7 +2536,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(int).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2566,7 +2566,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(Int16).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2596,7 +2596,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2626,7 +2626,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2656,7 +2656,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(DateTime).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2686,7 +2686,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2716,7 +2716,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2746,7 +2746,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(int).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2776,7 +2776,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2806,7 +2806,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2836,7 +2836,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2866,7 +2866,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(Int16).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2900,7 +2900,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(string).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2930,7 +2930,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(int).ToString(), Convert.ToString(value) }));
 					}
 					break;
@@ -2960,7 +2960,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, 
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, 
 							base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, typeof(Int16).ToString(), Convert.ToString(value) }));
 					}
 					break;

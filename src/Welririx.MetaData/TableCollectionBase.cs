@@ -304,7 +304,7 @@ public class TableCollectionBase : ComponentCollection, ITableCollectionBase
                 }
                 else
                 {
-                    result = new Result(28011L, 
+                    result = new Result((long)ResultStatus.InvalidPropertyValue, 
                         ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                 }
                 break;
@@ -331,7 +331,7 @@ public class TableCollectionBase : ComponentCollection, ITableCollectionBase
                 }
                 else
                 {
-                    result = new Result(28011L, 
+                    result = new Result((long)ResultStatus.InvalidPropertyValue, 
                         ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                 }
                 break;
