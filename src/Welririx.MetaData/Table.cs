@@ -785,7 +785,7 @@ namespace Welririx.MetaData
 			oResult = Welririx.MetaData.ProductFamily.GetDataBaseNames(UserInfo.GetProvider(), out alProviders);
 			foreach(string strProvider in alProviders)
 			{				
-				oResult = AddOlderVersionedColumn(strProvider); 
+				oResult = AddOlderVersionedTable(strProvider); 
 				if (oResult.HasFailed)
 				{
 					break; 
@@ -797,7 +797,7 @@ namespace Welririx.MetaData
 		/// <summary>
 		/// Creates a version of this table to be inserted into older version databases 
 		/// </summary>
-		private Result AddOlderVersionedColumn(string sProviderName)
+		private Result AddOlderVersionedTable(string sProviderName)
 		{
 			Result oResult = Result.Success;
 			
