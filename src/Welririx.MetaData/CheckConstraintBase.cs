@@ -1345,7 +1345,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     }
                     break;
                 case "ADDDTTM":
@@ -1373,7 +1373,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
                     }
                     break;
                 case "CHECKCONSTRAINTKEY":
@@ -1400,7 +1400,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 case "CHECKDESC":
@@ -1428,7 +1428,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     }
                     break;
                 case "CHECKSTATEMENT":
@@ -1456,7 +1456,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     }
                     break;
                 case "CHECKSTMT_ORACLE":
@@ -1484,7 +1484,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     }
                     break;
                 case "COLUMNKEY":
@@ -1512,7 +1512,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 case "COMMONID":
@@ -1540,7 +1540,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     }
                     break;
                 case "ENUMCOLLKEY":
@@ -1568,7 +1568,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 case "MODBY":
@@ -1596,7 +1596,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     }
                     break;
                 case "MODDTTM":
@@ -1624,7 +1624,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", Convert.ToString(value) }));
                     }
                     break;
                 case "NAME":
@@ -1652,7 +1652,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
                     }
                     break;
                 case "OLDKEY":
@@ -1680,7 +1680,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 case "TABLEKEY":
@@ -1708,7 +1708,7 @@ namespace Welririx.MetaData
                     }
                     else
                     {
-                        oResult = new Result(28011, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 default:

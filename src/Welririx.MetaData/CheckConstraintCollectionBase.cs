@@ -421,7 +421,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result(28011L,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((long)ResultStatus.InvalidPropertyValue,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -449,7 +449,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result(28011L,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((long)ResultStatus.InvalidPropertyValue,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -477,7 +477,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result(28011L,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((long)ResultStatus.InvalidPropertyValue,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				}
@@ -505,7 +505,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result(28011L,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+						result = new Result((long)ResultStatus.InvalidPropertyValue,ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				}

@@ -958,7 +958,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.String", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "ADDDTTM":
@@ -987,7 +987,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "COLORDER":
@@ -1016,7 +1016,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int16", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int16", Convert.ToString(value)}));
 					}
 					break;
 				case "COLUMNKEY":
@@ -1043,7 +1043,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int32", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "CONSTRAINTKEY":
@@ -1070,7 +1070,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int32", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "MODBY":
@@ -1099,7 +1099,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.String", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "MODDTTM":
@@ -1128,7 +1128,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "REFCOLUMNKEY":
@@ -1157,7 +1157,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						oResult = new Result(28011L, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int32", Convert.ToString(value)}));
+						oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new String[]{name.ToString(), "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				default:

@@ -256,7 +256,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result((long)28011,
+						result = new Result((long)ResultStatus.InvalidPropertyValue,
 							ResultSeverity.Error,
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.Int16", Convert.ToString(value)));
 					}
@@ -284,7 +284,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result((long)28011,
+						result = new Result((long)ResultStatus.InvalidPropertyValue,
 							ResultSeverity.Error,
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					}
@@ -312,7 +312,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result((long)28011,
+						result = new Result((long)ResultStatus.InvalidPropertyValue,
 							ResultSeverity.Error,
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					}

@@ -1370,7 +1370,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1398,7 +1398,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1430,7 +1430,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1462,7 +1462,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1490,7 +1490,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1518,7 +1518,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1546,7 +1546,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1573,7 +1573,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1605,7 +1605,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1633,7 +1633,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1661,7 +1661,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int16", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int16", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1689,7 +1689,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1717,7 +1717,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1745,7 +1745,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1773,7 +1773,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1801,7 +1801,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1833,7 +1833,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 
@@ -1861,7 +1861,7 @@ namespace Welririx.MetaData{
                     }
                     else
                     {
-                        oReturn = new Welririx.Core.Result(28011, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
+                        oReturn = new Welririx.Core.Result((long)Welririx.Core.ResultStatus.InvalidPropertyValue, Welririx.Core.ResultSeverity.WARNING, LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", System.Convert.ToString(value)}));
                     }
                 break;
 

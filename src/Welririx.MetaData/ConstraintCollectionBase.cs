@@ -170,7 +170,7 @@ namespace Welririx.MetaData
                 }
                 else
                 {
-                    oResult = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, typeof(System.Int32).FullName, Convert.ToString(value)}));
+                    oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, typeof(System.Int32).FullName, Convert.ToString(value)}));
                 }
                 break;
 
@@ -195,7 +195,7 @@ namespace Welririx.MetaData
                 }
                 else
                 {
-                    oResult = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, typeof(System.Int32).FullName, Convert.ToString(value)}));
+                    oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, typeof(System.Int32).FullName, Convert.ToString(value)}));
                 }
                 break;
                 default:

@@ -225,7 +225,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name, "System.Int32",Convert.ToString(value)));
+						result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name, "System.Int32",Convert.ToString(value)));
 						break;
 					}
 				case "TABLEKEY":
@@ -258,7 +258,7 @@ namespace Welririx.MetaData
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name, "System.Int32",Convert.ToString(value)));
+						result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name, "System.Int32",Convert.ToString(value)));
 						break;
 					}
 					
