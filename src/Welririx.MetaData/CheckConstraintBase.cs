@@ -324,7 +324,7 @@ namespace Welririx.MetaData
                     oResult = GetChild(@"Welririx.MetaData.Column", "Column", ref oIComponent, true);
                 }
 
-                if (oResult[0].Code == 30)          // Not found
+                if (oResult[0].Code == (long)ResultStatus.Created)          // Not found
                 {
                     ((IColumnBase)oIComponent).Key = _checkConstraintBaseData.COLUMNKEY;
                 }
@@ -495,7 +495,7 @@ namespace Welririx.MetaData
 
                 oResult = GetChild(@"Welririx.MetaData.EnumerationGrouping", "EnumerationGrouping", ref oIComponent, true);
 
-                if (oResult[0].Code == 30)          // Not found
+                if (oResult[0].Code == (long)ResultStatus.Created)          // Not found
                 {
                     ((IEnumerationGroupingBase)oIComponent).Key = _checkConstraintBaseData.ENUMCOLLKEY;
                 }
@@ -702,7 +702,7 @@ namespace Welririx.MetaData
                     oResult = GetChild(@"Welririx.MetaData.Table", "Table", ref oIComponent, true);
                 }
 
-                if (oResult[0].Code == 30)          // Not found
+                if (oResult[0].Code == (long)ResultStatus.Created)          // Not found
                 {
                     ((ITableBase)oIComponent).Key = _checkConstraintBaseData.TABLEKEY;
                 }

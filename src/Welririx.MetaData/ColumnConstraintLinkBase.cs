@@ -157,7 +157,7 @@ namespace Welririx.MetaData
 				}
 
 				// Check which child type he is...
-				if (oRes[0].Code == 30L)
+				if (oRes[0].Code == (long)ResultStatus.Created)
 				{
 					// This one is not serialized 
 					((IColumnBase)(((IColumn)oComponent))).Key = _columnConstraintLinkBaseData.COLUMNKEY;
@@ -312,7 +312,7 @@ namespace Welririx.MetaData
 				}
 
 				// Check which child type he is...
-				if (oRes[0].Code == 30L)
+				if (oRes[0].Code == (long)ResultStatus.Created)
 				{
 					// This one is not serialized 
 					((IConstraintBase)(((IConstraint)oComponent))).Key = _columnConstraintLinkBaseData.CONSTRAINTKEY;
@@ -415,7 +415,7 @@ namespace Welririx.MetaData
 				}
 
 				// Check which child type he is...
-				if (oRes[0].Code == 30L)
+				if (oRes[0].Code == (long)ResultStatus.Created)
 				{
 					// This one is not serialized 
 					((IColumnBase)(((IColumn)oComponent))).Key = _columnConstraintLinkBaseData.REFCOLUMNKEY;

@@ -63,7 +63,7 @@ namespace Welririx.MetaData
                 {
                     oResult = this.GetChild("Welririx.MetaData.Column", "Column", ref oNewObject, true);
                 }
-                if ((oResult[0].Code == 30))
+                if ((oResult[0].Code == (long)ResultStatus.Created))
                 {
                     // for these we need to set the key only so if the object need to refresh it will know
                     ((IColumnBase)(IColumn)(oNewObject)).Key = _columnIndexLinkBaseData.COLUMNKEY;
@@ -174,7 +174,7 @@ namespace Welririx.MetaData
                 {
                     oResult = this.GetChild("Welririx.MetaData.Index", "Index", ref oNewObject, true);
                 }
-                if ((oResult[0].Code == 30))
+                if ((oResult[0].Code == (long)ResultStatus.Created))
                 {
                     // for these we need to set the key only so if the object need to refresh it will know
                     ((IIndexBase)(IIndex)(oNewObject)).Key = _columnIndexLinkBaseData.INDEXKEY;

@@ -184,7 +184,7 @@ namespace Welririx.MetaData{
                 Welririx.Core.Business.IComponent oChild = null;
                 Welririx.Core.Result oResult = GetChild(@"Welririx.MetaData.ColumnConstraintLinkCollection", "ColumnConstraintLinks", out oChild);
                 // If the object is not in the database (yet)
-                if(oResult[0].Code == 30) 
+                if(oResult[0].Code == (long)Welririx.Core.ResultStatus.Created) 
                 {
 					((IColumnConstraintLinkCollectionBase)oChild).Constraint = _constraintBaseData.CONSTRAINTKEY;
                 }
@@ -633,7 +633,7 @@ namespace Welririx.MetaData{
 					oResult = GetChild( @"Welririx.MetaData.Table", "Table", ref oItemRef, true);
 				}
                 // If the object is not in the database (yet)
-                if(oResult[0].Code == 30) 
+                if(oResult[0].Code == (long)Welririx.Core.ResultStatus.Created) 
                 {
 					((ITableBase)oItemRef).Key = _constraintBaseData.TABLEKEY;
                 }
