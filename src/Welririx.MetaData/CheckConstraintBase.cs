@@ -832,7 +832,7 @@ namespace Welririx.MetaData
                 {
                     if (IsDirty("COLUMNKEY") && !((IComponent)this.Column).IsEffective && ((IReadOnlyComponent)this.Column).IsLoaded)
                     {
-                          oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { @"Column" })));
+                          oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { @"Column" })));
                     }
                     else
                     {
@@ -853,7 +853,7 @@ namespace Welririx.MetaData
                 {
                     if (IsDirty("ENUMCOLLKEY") && !((IComponent)this.EnumerationGrouping).IsEffective && ((IReadOnlyComponent)this.EnumerationGrouping).IsLoaded)
                     {
-                          oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { @"EnumerationGrouping" })));
+                          oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { @"EnumerationGrouping" })));
                     }
                     else
                     {
@@ -874,7 +874,7 @@ namespace Welririx.MetaData
                 {
                     if (IsDirty("TABLEKEY") && !((IComponent)this.Table).IsEffective && ((IReadOnlyComponent)this.Table).IsLoaded)
                     {
-                          oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { @"Table" })));
+                          oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new string[] { @"Table" })));
                     }
                     else
                     {

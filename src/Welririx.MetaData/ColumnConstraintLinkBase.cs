@@ -577,7 +577,7 @@ namespace Welririx.MetaData
                 }
                 else if (this.IsDirty("COLUMNKEY") && !this.Column.IsEffective && ((IReadOnlyComponent)this.Column).IsLoaded)
                 {
-                    oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new String[] { "Column" })));
+                    oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new String[] { "Column" })));
                 }
                 else
                 {
@@ -596,7 +596,7 @@ namespace Welririx.MetaData
                 }
                 else if (this.IsDirty("CONSTRAINTKEY") && !this.Constraint.IsEffective && ((IReadOnlyComponent)this.Constraint).IsLoaded)
                 {
-                    oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new String[] { "Constraint" })));
+                    oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new String[] { "Constraint" })));
                 }
                 else
                 {
@@ -615,7 +615,7 @@ namespace Welririx.MetaData
                 }
                 else if (this.IsDirty("REFCOLUMNKEY") && !this.ReferencedColumn.IsEffective && ((IReadOnlyComponent)this.ReferencedColumn).IsLoaded)
                 {
-                    oResult = oResult.Add(new Result(2029, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new String[] { "ReferencedColumn" })));
+                    oResult = oResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, base.LoadLocalString("Component_ErrorNotEffective", new String[] { "ReferencedColumn" })));
                 }
                 else
                 {

@@ -874,7 +874,7 @@ namespace Welririx.MetaData{
 				else if (IsDirty("TABLEKEY") && !this.Table.IsEffective && ((Welririx.Core.Business.IReadOnlyComponent) this.Table).IsLoaded)
 				{
 
-                    oResult = oResult.Add(new Welririx.Core.Result (2029, Welririx.Core.ResultSeverity.ERROR, LoadLocalString("Component_ErrorNotEffective", new string[]{@"Table"})));
+                    oResult = oResult.Add(new Welririx.Core.Result ((long)Welririx.Core.ResultStatus.ComponentNotEffective, Welririx.Core.ResultSeverity.ERROR, LoadLocalString("Component_ErrorNotEffective", new string[]{@"Table"})));
 				}
 				else
 				{
