@@ -766,10 +766,10 @@ namespace Welririx.MetaData
         #region "keycolumn and Validation methods"
         protected override Result CheckAllRequired()
         {
-            Result e = Result.Success;
+            Result theResult = Result.Success;
             Result curResult = Result.Success;
             // Get error from base CheckAllRequired method
-            e = base.CheckAllRequired();
+            theResult = base.CheckAllRequired();
             // Check for columns that are required, or are part of the Primary Key
             if ((this.Column != null))
             {
@@ -777,12 +777,12 @@ namespace Welririx.MetaData
             }
             if ((this.Column == null) || ((this.Column).IsNullRec == true) || (this.IsNull("COLUMNKEY") == true) || (curResult.IsSuccess == false))
             {
-                e = e.Add(curResult);
-                e = e.Add(new Result(ResultMetaDataCode.ColumnIndexLinkColumnColumnKeyErrorRequired, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", "Column", "ColumnIndexLink")));
+                theResult = theResult.Add(curResult);
+                theResult = theResult.Add(new Result(ResultMetaDataCode.ColumnIndexLinkColumnColumnKeyErrorRequired, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", "Column", "ColumnIndexLink")));
             }
             if ((this.IsNull("COLORDER") == true))
             {
-                e = e.Add(new Result(ResultMetaDataCode.ColumnIndexLinkColOrderErrorRequired, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", "ColumnOrder", "ColumnIndexLink")));
+                theResult = theResult.Add(new Result(ResultMetaDataCode.ColumnIndexLinkColOrderErrorRequired, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", "ColumnOrder", "ColumnIndexLink")));
             }
             if ((this.Index != null))
             {
@@ -790,30 +790,30 @@ namespace Welririx.MetaData
             }
             if ((this.Index == null) || ((this.Index).IsNullRec == true) || (this.IsNull("INDEXKEY") == true) || (curResult.IsSuccess == false))
             {
-                e = e.Add(curResult);
-                e = e.Add(new Result(ResultMetaDataCode.ColumnIndexLinkIndexIndexKeyErrorRequired, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", "Index", "ColumnIndexLink")));
+                theResult = theResult.Add(curResult);
+                theResult = theResult.Add(new Result(ResultMetaDataCode.ColumnIndexLinkIndexIndexKeyErrorRequired, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", "Index", "ColumnIndexLink")));
             }
 
-            return e;
+            return theResult;
 
         }
 
         protected override Result CheckChildrenInDatabase()
         {
-            Result e;
+            Result theResult;
             Result curResult;
-            e = base.CheckChildrenInDatabase();
+            theResult = base.CheckChildrenInDatabase();
             if ((this.Column != null))
             {
                 curResult = this.Column.CheckInDatabase();
                 if (!(curResult.IsSuccess))
                 {
-                    e = e.Add(new Result(ResultMetaDataCode.ColumnIndexLinkColumnKeyColumnErrorInvalid, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", "Column")));
-                    e = e.Add(curResult);
+                    theResult = theResult.Add(new Result(ResultMetaDataCode.ColumnIndexLinkColumnKeyColumnErrorInvalid, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", "Column")));
+                    theResult = theResult.Add(curResult);
                 }
                 else if ((this.IsDirty("COLUMNKEY") && !(this.Column.IsEffective) && (this.Column.IsLoaded)))
                 {
-                    e = e.Add(new Result(ResultSystemCode.ComponentErrorNotEffective, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "Column")));
+                    theResult = theResult.Add(new Result(ResultSystemCode.ComponentErrorNotEffective, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "Column")));
                 }
                 else
                 {
@@ -825,12 +825,12 @@ namespace Welririx.MetaData
                 curResult = this.Index.CheckInDatabase();
                 if (!(curResult.IsSuccess))
                 {
-                    e = e.Add(new Result(ResultMetaDataCode.ColumnIndexLinkIndexKeyIndexErrorInvalid, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", "Index")));
-                    e = e.Add(curResult);
+                    theResult = theResult.Add(new Result(ResultMetaDataCode.ColumnIndexLinkIndexKeyIndexErrorInvalid, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", "Index")));
+                    theResult = theResult.Add(curResult);
                 }
                 else if ((this.IsDirty("INDEXKEY") && !(this.Index.IsEffective) && (this.Index.IsLoaded)))
                 {
-                    e = e.Add(new Result(ResultSystemCode.ComponentErrorNotEffective, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "Index")));
+                    theResult = theResult.Add(new Result(ResultSystemCode.ComponentErrorNotEffective, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "Index")));
                 }
                 else
                 {
@@ -838,7 +838,7 @@ namespace Welririx.MetaData
                 }
             }
 
-            return e;
+            return theResult;
 
         }
         #endregion
