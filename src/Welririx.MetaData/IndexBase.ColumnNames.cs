@@ -23,7 +23,7 @@ public partial class IndexBase : Component, IIndex
     private static readonly string _sTABLENAME = "DBINDEX";
 
     //column name constants
-    public static readonly string GEN = "DBINDEX";
+    public static readonly string TABLENAME = "DBINDEX";
     public static readonly string INDEXKEY = "INDEXKEY";
     public static readonly string TABLEKEY = "TABLEKEY";
     public static readonly string NAME = "NAME";

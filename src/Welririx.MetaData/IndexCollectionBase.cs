@@ -29,7 +29,7 @@ namespace Welririx.MetaData
 
 		public IndexCollectionBase()
 		{
-			this.m_sTableName = IndexBase.GEN;
+			this.m_sTableName = IndexBase.TABLENAME;
 			this.KeyColumns.Add(new DBRef(m_sTableName, IndexBase.INDEXKEY));
 			this.IDColumns.Add(new DBRef(m_sTableName, IndexBase.NAME));
 			this.IDColumns.Add(new DBRef(m_sTableName, IndexBase.TABLEKEY));
@@ -40,7 +40,7 @@ namespace Welririx.MetaData
 
 		public IndexCollectionBase(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			this.m_sTableName = IndexBase.GEN;
+			this.m_sTableName = IndexBase.TABLENAME;
 			this.KeyColumns.Add(new DBRef(m_sTableName, IndexBase.INDEXKEY));
 			this.IDColumns.Add(new DBRef(m_sTableName, IndexBase.NAME));
 			this.IDColumns.Add(new DBRef(m_sTableName, IndexBase.TABLEKEY));
