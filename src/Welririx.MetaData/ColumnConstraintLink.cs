@@ -619,11 +619,11 @@ namespace Welririx.MetaData
         {
             Result oResult = Result.Success;
 
-            DBOperativeCollection oOpArray = new DBOperativeCollection();
-            oOpArray.Add(new IDOperativeByCommonID(this.ModuleName, this.ClassName));
-            DBOperativeCollection oOpArray2 = new DBOperativeCollection();
-            oOpArray2.Add(new IDOpFreeForm("DBCOLUMNCONSTRAINTLINK.REFCOLUMNKEY = DBCOLUMN.COLUMNKEY"));
-            oOpArray2.Add(new IDOperativeByCommonID("Metadata", "Column.Table", ComparisonOperator.Equal, iTableKey));
+            DBOperativeCollection oWhatDBOps = new DBOperativeCollection();
+            oWhatDBOps.Add(new IDOperativeByCommonID(this.ModuleName, this.ClassName));
+            DBOperativeCollection oWhereDBOps = new DBOperativeCollection();
+            oWhereDBOps.Add(new IDOpFreeForm("DBCOLUMNCONSTRAINTLINK.REFCOLUMNKEY = DBCOLUMN.COLUMNKEY"));
+            oWhereDBOps.Add(new IDOperativeByCommonID("Metadata", "Column.Table", ComparisonOperator.Equal, iTableKey));
 
             DataSource oDataSource = new DataSource();
             DataSetPager oPager = null;
@@ -632,7 +632,7 @@ namespace Welririx.MetaData
             oLoader.GenerateSchemaByCommonID("MetaData", "ColumnConstraintLink.Column", ref oSchema);
             oLoader.AddToSchemaByCommonID("MetaData", "ColumnConstraintLink.Constraint", ref oSchema);
             oDataSource.Init(oSchema, base.UserInfo.UsersDefaultProvider);
-            oResult = oDataSource.Select_AsSingleTable(oOpArray, oOpArray2, ref oPager);
+            oResult = oDataSource.Select_AsSingleTable(oWhatDBOps, oWhereDBOps, ref oPager);
 
             if (oResult.IsSuccess)
             {
