@@ -1057,11 +1057,8 @@ namespace Welririx.MetaData
             Result oResult = Result.Success;
             if (m_SchemaTable == null)
             {
-                bool lockTaken = false;
-
-                try
+                lock (m_SchemaTableSync)
                 {
-                    System.Threading.Monitor.Enter(m_SchemaTableSync, ref lockTaken);
                     if (m_SchemaTable == null)
                     {
                         oTable = new SchemaTable();
@@ -1272,10 +1269,6 @@ namespace Welririx.MetaData
 
                         m_SchemaTable = oTable;
                     }
-                }
-                finally
-                {
-                    if (lockTaken) System.Threading.Monitor.Exit(m_SchemaTableSync);
                 }
             }
             oTable = m_SchemaTable;
