@@ -43,7 +43,7 @@ namespace Welririx.MetaData
 				catch(Exception innerException)
 				{
 					myResult += this.RollBackTransaction("A_1072_8");
-					myResult += new Result((long)2031, ResultSeverity.Error, 
+					myResult += new Result(2031, ResultSeverity.Error, 
 						innerException);
 				}
 			}
@@ -75,7 +75,7 @@ namespace Welririx.MetaData
 				catch(Exception innerException)
 				{
 					myResult += this.RollBackTransaction("U_1072_8");
-					myResult += new Result((long)2032,ResultSeverity.Error,innerException);
+					myResult += new Result(2032,ResultSeverity.Error,innerException);
 				}
 			}
 			return myResult;
@@ -106,7 +106,7 @@ namespace Welririx.MetaData
 				catch(Exception innerException)
 				{
 					myResult += this.RollBackTransaction("D_1072_8");
-					myResult += new Result((long)2033,ResultSeverity.Error,innerException);
+					myResult += new Result(2033,ResultSeverity.Error,innerException);
 				}
 			}
 			return myResult;
