@@ -737,7 +737,7 @@ namespace Welririx.MetaData
 						} else {
 							_productFamilyBaseData.SetNotNull("SYSTEMLICENSENAME"); 
 						}
-					} else result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
+					} else result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", Convert.ToString(value) }));
 
 					break;
 				default:
