@@ -56,11 +56,11 @@ namespace Welririx.MetaData.Implementation
                 {
                     this.LoadByKey();
                 }
-                bool flag = false;
+                bool bChanged = false;
                 if (this._interfaceBaseData.CLASSDEFINITIONKEY != value)
                 {
                     this._interfaceBaseData.SetDirty("CLASSDEFINITIONKEY");
-                    flag = true;
+                    bChanged = true;
                 }
                 if (Component.IsEmptyValue(value))
                 {
@@ -72,7 +72,7 @@ namespace Welririx.MetaData.Implementation
                     this._interfaceBaseData.SetNotNull("CLASSDEFINITIONKEY");
                     this._interfaceBaseData.CLASSDEFINITIONKEY = value;
                 }
-                if (flag)
+                if (bChanged)
                 {
                     this.InternalOnPropertyChanged("CLASSDEFINITIONKEY", this._interfaceBaseData.CLASSDEFINITIONKEY);
                 }
@@ -87,15 +87,15 @@ namespace Welririx.MetaData.Implementation
             }
             set
             {
-                bool flag = false;
-                bool flag2 = false;
+                bool bChanged = false;
+                bool bKeyChanged = false;
                 if (this._interfaceBaseData.INTERFACEKEY != value)
                 {
                     this._interfaceBaseData.SetDirty("INTERFACEKEY");
-                    flag2 = true;
+                    bKeyChanged = true;
                     base.IsValid = false;
                     base.IsLoaded = false;
-                    flag = true;
+                    bChanged = true;
                 }
                 if (Component.IsEmptyValue(value))
                 {
@@ -107,11 +107,11 @@ namespace Welririx.MetaData.Implementation
                     this._interfaceBaseData.SetNotNull("INTERFACEKEY");
                     this._interfaceBaseData.INTERFACEKEY = value;
                 }
-                if (flag)
+                if (bChanged)
                 {
                     base.NotifyParent();
                 }
-                if (flag2)
+                if (bKeyChanged)
                 {
                     this.InternalOnPropertyChanged("INTERFACEKEY", this._interfaceBaseData.INTERFACEKEY);
                 }
@@ -137,7 +137,7 @@ namespace Welririx.MetaData.Implementation
 
         public override object GetDataValue(string name)
         {
-            object interfaceBaseData = null;
+            object val = null;
             switch (name.ToUpper())
             {
                 case "CLASSDEFINITIONKEY":
@@ -145,16 +145,16 @@ namespace Welririx.MetaData.Implementation
                     {
                         this.LoadByKey();
                     }
-                    interfaceBaseData = this._interfaceBaseData.CLASSDEFINITIONKEY;
+                    val = this._interfaceBaseData.CLASSDEFINITIONKEY;
                     break;
                 case "INTERFACEKEY":
-                    interfaceBaseData = this._interfaceBaseData.INTERFACEKEY;
+                    val = this._interfaceBaseData.INTERFACEKEY;
                     break;
                 default:
-                    interfaceBaseData = base.GetDataValue(name);
+                    val = base.GetDataValue(name);
                     break;
             }
-            return interfaceBaseData;
+            return val;
         }
 
         public static Result GetSchemaTable(out SchemaTable oTable)
@@ -170,7 +170,7 @@ namespace Welririx.MetaData.Implementation
 
         public override Result SetDataValue(string name, object value)
         {
-            Result schemaTable = Result.Success;
+            Result oResult = Result.Success;
             switch (name.ToUpper())
             {
                 case "CLASSDEFINITIONKEY":
@@ -197,7 +197,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        schemaTable = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 case "INTERFACEKEY":
@@ -223,14 +223,14 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        schemaTable = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 default:
-                    schemaTable = base.SetDataValue(name, value);
+                    oResult = base.SetDataValue(name, value);
                     break;
             }
-            return schemaTable;
+            return oResult;
         }
 
         public override void SetDefaultValues()
