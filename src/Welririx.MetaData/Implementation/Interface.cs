@@ -26,7 +26,7 @@ namespace Welririx.MetaData.Implementation
         public override Result Add()
         {
             Result result = Result.Success;
-            result = base.BeginTransaction("A_529382192316988_11");
+            result = base.BeginTransaction(AddSavePoint);
             if (!result.IsSuccess)
             {
                 return result;
@@ -36,21 +36,21 @@ namespace Welririx.MetaData.Implementation
                 result = base.AddInternal();
                 if (result.IsSuccess)
                 {
-                    return base.CommitTransaction("A_529382192316988_11");
+                    return base.CommitTransaction(AddSavePoint);
                 }
-                return result.Add(base.RollBackTransaction("A_529382192316988_11"));
+                return result.Add(base.RollBackTransaction(AddSavePoint));
             }
             catch (Exception exception)
             {
-                result = result.Add(base.RollBackTransaction("A_529382192316988_11"));
-                return result.Add(new Result((long) 0x7ef, ResultSeverity.Error, exception));
+                result = result.Add(base.RollBackTransaction(AddSavePoint));
+                return result.Add(new Result(2031, ResultSeverity.Error, exception));
             }
         }
 
         public override Result Delete()
         {
             Result result = Result.Success;
-            result = base.BeginTransaction("D_529382192316988_11");
+            result = base.BeginTransaction(DeleteSavePoint);
             if (!result.IsSuccess)
             {
                 return result;
@@ -60,21 +60,21 @@ namespace Welririx.MetaData.Implementation
                 result = base.DeleteInternal();
                 if (result.IsSuccess)
                 {
-                    return base.CommitTransaction("D_529382192316988_11");
+                    return base.CommitTransaction(DeleteSavePoint);
                 }
-                return result.Add(base.RollBackTransaction("D_529382192316988_11"));
+                return result.Add(base.RollBackTransaction(DeleteSavePoint));
             }
             catch (Exception exception)
             {
-                result = result.Add(base.RollBackTransaction("D_529382192316988_11"));
-                return result.Add(new Result((long) 0x7f1, ResultSeverity.Error, exception));
+                result = result.Add(base.RollBackTransaction(DeleteSavePoint));
+                return result.Add(new Result(2033, ResultSeverity.Error, exception));
             }
         }
 
         public override Result Update()
         {
             Result result = Result.Success;
-            result = base.BeginTransaction("U_529382192316988_11");
+            result = base.BeginTransaction(UpdateSavePoint);
             if (!result.IsSuccess)
             {
                 return result;
@@ -84,14 +84,14 @@ namespace Welririx.MetaData.Implementation
                 result = base.UpdateInternal();
                 if (result.IsSuccess)
                 {
-                    return base.CommitTransaction("U_529382192316988_11");
+                    return base.CommitTransaction(UpdateSavePoint);
                 }
-                return result.Add(base.RollBackTransaction("U_529382192316988_11"));
+                return result.Add(base.RollBackTransaction(UpdateSavePoint));
             }
             catch (Exception exception)
             {
-                result = result.Add(base.RollBackTransaction("U_529382192316988_11"));
-                return result.Add(new Result((long) 0x7f0, ResultSeverity.Error, exception));
+                result = result.Add(base.RollBackTransaction(UpdateSavePoint));
+                return result.Add(new Result(2032, ResultSeverity.Error, exception));
             }
         }
     }
