@@ -323,7 +323,7 @@ namespace Welririx.Core.RoleBasedFilters
 				Welririx.Core.Result result = GetChild ("Welririx.Core.RoleBasedFilters.RoleBasedTableFilterRoleCollection", "RoleFilterAssociations", out component);
 			
 				// set filter
-				if (result[0].Code == 30)
+				if (result[0].Code == (long)ResultStatus.Created)
 				{
 					((IRoleBasedTableFilterRoleCollectionBase)(IRoleBasedTableFilterRoleCollection)component).RoleBasedTableFilter = _roleBasedTableFilterBaseData.ROLEBASEDTABLEFILTERKEY;
 				}
@@ -354,7 +354,7 @@ namespace Welririx.Core.RoleBasedFilters
 				   result = GetChild ("Welririx.MetaData.Table", "Table", ref component, true);
 		
 				// set key
-				if ( result[0].Code == 30)
+				if ( result[0].Code == (long)ResultStatus.Created)
 				{
 				   ((Welririx.MetaData.ITableBase)component).Key = _roleBasedTableFilterBaseData.TABLEKEY;		
 				}
@@ -496,7 +496,7 @@ namespace Welririx.Core.RoleBasedFilters
 				}
 				else if (IsDirty("TABLEKEY") && !(((Welririx.Core.Business.IComponent)this.Table).IsEffective) && ((Welririx.Core.Business.IReadOnlyComponent)this.Table).IsLoaded)
 				{
-					overallResult = overallResult.Add(new Welririx.Core.Result(2029, ResultSeverity.HaltError, LoadLocalString("Component_ErrorNotEffective", "Table")));
+					overallResult = overallResult.Add(new Welririx.Core.Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.HaltError, LoadLocalString("Component_ErrorNotEffective", "Table")));
 				}			
 				else
 				{
@@ -856,7 +856,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -883,7 +883,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -910,7 +910,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -937,7 +937,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -964,7 +964,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -991,7 +991,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -1018,7 +1018,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -1045,7 +1045,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -1071,7 +1071,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", System.Convert.ToString(value)));
 					}
 					break;
 				}
@@ -1098,7 +1098,7 @@ namespace Welririx.Core.RoleBasedFilters
 					}
 					else
 					{
-						overallResult = new Welririx.Core.Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", System.Convert.ToString(value)));
+						overallResult = new Welririx.Core.Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", System.Convert.ToString(value)));
 					}
 					break;
 				}

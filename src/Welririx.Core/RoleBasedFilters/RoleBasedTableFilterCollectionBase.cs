@@ -173,7 +173,7 @@ namespace Welririx.Core.RoleBasedFilters
                     }
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Severe, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Severe, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
 					break;
 				default:

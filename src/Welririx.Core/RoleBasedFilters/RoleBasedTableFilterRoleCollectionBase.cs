@@ -235,7 +235,7 @@ namespace Welririx.Core.RoleBasedFilters
                         _roleBasedTableFilterRoleBaseData.SetNotNull( "ACCESSROLEKEY" );
                         break;
                     }
-                    result = new Result( 28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[]{name,"System.Int32",Convert.ToString(value)}));
+                    result = new Result( (long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[]{name,"System.Int32",Convert.ToString(value)}));
                     break;
                 case "ROLEBASEDTABLEFILTERKEY":
                     if ( value is int )
@@ -257,7 +257,7 @@ namespace Welririx.Core.RoleBasedFilters
                         _roleBasedTableFilterRoleBaseData.SetNotNull( "ROLEBASEDTABLEFILTERKEY" );
                         break;
                     }
-                    result = new Result( 28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[]{name,"System.Int32",Convert.ToString(value)}));
+                    result = new Result( (long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[]{name,"System.Int32",Convert.ToString(value)}));
                     break;
                 default:
                     result  = base.SetDataValue( name, value );

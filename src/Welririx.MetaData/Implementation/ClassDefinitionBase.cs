@@ -254,10 +254,10 @@ namespace Welririx.MetaData.Implementation
 				
 				// If the result is success, then this is a new, safe, child object that has not been set up with its parent, yet
 				// Tell the child what its parent is.
-				if (rslt[0].Code == 30)
+				if (rslt[0].Code == (long)ResultStatus.Created)
 				{
 					((IInterfaceCollectionBase)newChild).ClassDefinitionKey = _classDefinitionBaseData.CLASSDEFINITIONKEY;
-				} // End if (rslt[0].Code == 30)
+				} // End if (rslt[0].Code == (long)ResultStatus.Created)
 				
 				// Finally, return the child
 				return (IInterfaceCollection) newChild;
@@ -339,7 +339,7 @@ namespace Welririx.MetaData.Implementation
 					rslt = base.GetChild("Welririx.MetaData.Table", "TableKey", ref Child, true);
 				} // End else
 					
-				if (rslt[0].Code == 30)
+				if (rslt[0].Code == (long)ResultStatus.Created)
 				{
 					((Welririx.MetaData.ITableBase)Child).Key = _classDefinitionBaseData.TABLEKEY;
 				}
@@ -460,7 +460,7 @@ namespace Welririx.MetaData.Implementation
 				}
 				else if (IsDirty("TABLEKEY") && ((IComponent)TableKey).IsEffective == false && ((IReadOnlyComponent)TableKey).IsLoaded == true)
 				{
-					rslt = rslt.Add(new Result(2029, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "TableKey")));
+					rslt = rslt.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "TableKey")));
 				}
 				else
 				{
@@ -727,7 +727,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("ADDBY");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					break;
 				case "ADDDTTM":
 					if (CanAutoLoad(name)) LoadByKey();
@@ -745,7 +745,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("ADDDTTM");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 					break;
 				case "BASECLASS":
 					if (CanAutoLoad(name)) LoadByKey();
@@ -763,7 +763,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("BASECLASS");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					break;
 				case "BASECOLLECTIONCLASS":
 					if (CanAutoLoad(name)) LoadByKey();
@@ -781,7 +781,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("BASECOLLECTIONCLASS");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					break;
 				case "CLASSDEFINITIONKEY":
 					if (value is int)
@@ -801,7 +801,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("CLASSDEFINITIONKEY");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					break;
 				case "MODBY":
 					if (CanAutoLoad(name)) LoadByKey();
@@ -819,7 +819,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("MODBY");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					break;
 				case "MODDTTM":
 					if (CanAutoLoad(name)) LoadByKey();
@@ -837,7 +837,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("MODDTTM");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 					break;
 				case "TABLEKEY":
 					if (CanAutoLoad(name)) LoadByKey();
@@ -855,7 +855,7 @@ namespace Welririx.MetaData.Implementation
 							_classDefinitionBaseData.SetNotNull("TABLEKEY");
 					}
 					else
-						rslt = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+						rslt = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					break;
 				default:
 					rslt = base.SetDataValue(name, value);

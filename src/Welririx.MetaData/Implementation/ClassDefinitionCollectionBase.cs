@@ -228,7 +228,7 @@ namespace Welririx.MetaData.Implementation
 					} 
 					else 
 					{
-						result = new Result(28011, ResultSeverity.Severe, LoadLocalString(@"Component_ErrorInvalidValue",name,"System.Int32",Convert.ToString(value)));
+						result = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Severe, LoadLocalString(@"Component_ErrorInvalidValue",name,"System.Int32",Convert.ToString(value)));
 					}
 					break;
 				}

@@ -64,7 +64,7 @@ namespace Welririx.MetaData.Implementation
                     _interfaceBaseData.SetNotNull("CLASSDEFINITIONKEY");
                 }
                 Result oResult = GetChild("Welririx.MetaData.Implementation.ClassDefinition", "ClassDefinitionKey", ref componentRef, true);
-                if (oResult[0].Code == 30)
+                if (oResult[0].Code == (long)ResultStatus.Created)
                 {
                     // Child not loaded
                     ((IClassDefinitionBase) (IClassDefinition) componentRef).ClassDefinitionKey = _interfaceBaseData.CLASSDEFINITIONKEY;
@@ -265,7 +265,7 @@ namespace Welririx.MetaData.Implementation
                 }
                 else if (IsDirty("CLASSDEFINITIONKEY") && !((IComponent) ClassDefinitionKey).IsEffective && ((IReadOnlyComponent) ClassDefinitionKey).IsLoaded)
                 {
-                    retResult = retResult.Add(new Result(2029L, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "ClassDefinitionKey")));
+                    retResult = retResult.Add(new Result((long)ResultStatus.ComponentNotEffective, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective", "ClassDefinitionKey")));
                 }
                 else
                 {
@@ -535,7 +535,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
                 }
@@ -561,7 +561,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                     }
                     break;
                 }
@@ -587,7 +587,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                     }
                     break;
                 }
@@ -613,7 +613,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
                 }
@@ -641,7 +641,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                     }
                     break;
                 }
@@ -667,7 +667,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
                 }
@@ -693,7 +693,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                     }
                     break;
                 }
@@ -719,7 +719,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                     }
                     break;
                 }

@@ -197,7 +197,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 case "INTERFACEKEY":
@@ -223,7 +223,7 @@ namespace Welririx.MetaData.Implementation
                     }
                     else
                     {
-                        oResult = new Result((long) 0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                        oResult = new Result((long)ResultStatus.InvalidPropertyValue, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 default:
