@@ -597,7 +597,7 @@ namespace Welririx.Core.RoleBasedFilters
 		public static Welririx.Core.Result GetFKRelationships(ref Welririx.Core.Data.RelationPool oFKRelationships)
 		{
 			Welririx.Core.Result overAllResult = Welririx.Core.Result.Success;
-			if (!oFKRelationships.ContainsKey ((object) "FK_TABLEFILTER_TABLE1"))
+			if (!oFKRelationships.ContainsKey ("FK_TABLEFILTER_TABLE1"))
 			{
 				CRelation relation = new CRelation();
        			relation.Name = "FK_TABLEFILTER_TABLE";
@@ -606,7 +606,7 @@ namespace Welririx.Core.RoleBasedFilters
 				relation.ToProdFamAndTable = "MetaData.DBTABLE";
        			relation.ToKey = "TABLEKEY";
        			relation.CommonID = "Table";
-				oFKRelationships.Add("FK_TABLEFILTER_TABLE1", (Object) relation);
+				oFKRelationships.Add("FK_TABLEFILTER_TABLE1", relation);
 			}
 			return overAllResult;
 		}

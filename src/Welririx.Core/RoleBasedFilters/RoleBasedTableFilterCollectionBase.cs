@@ -136,7 +136,7 @@ namespace Welririx.Core.RoleBasedFilters
 		protected override Result GetTheSchemaTable(out SchemaTable oTable)
 		{
 			oTable = null;
-			return RoleBasedTableFilterBase.GetSchemaTable(out oTable); ;
+			return RoleBasedTableFilterBase.GetSchemaTable(out oTable);
 		}
 		#endregion
 

@@ -171,14 +171,12 @@ namespace Welririx.MetaData.Implementation
 		/// </summary>
 		public static Result GetSchemaTable(out SchemaTable oTable)
 		{
-			Result oResult = ClassDefinitionBase.GetSchemaTable(out oTable);
-			return oResult;
+			return ClassDefinitionBase.GetSchemaTable(out oTable);
 		}
 		protected override Result GetTheSchemaTable(out SchemaTable oTable)
 		{
 			oTable = null;
-			Result oResult = ClassDefinitionBase.GetSchemaTable(out oTable);
-			return oResult;
+			return ClassDefinitionBase.GetSchemaTable(out oTable);
 		}
 		
 		/// <summary>

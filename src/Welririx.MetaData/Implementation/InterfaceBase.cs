@@ -55,7 +55,6 @@ namespace Welririx.MetaData.Implementation
             get 
             { 
                 if (CanAutoLoad("CLASSDEFINITIONKEY")) LoadByKey();
-                IClassDefinition item = null;
                 IComponent componentRef = null;
                 // Avoid invalid parent-child link for null-recs 
                 if (_interfaceBaseData.CLASSDEFINITIONKEY == NullDefault.IntDefault)
@@ -75,9 +74,8 @@ namespace Welririx.MetaData.Implementation
                     _interfaceBaseData.CLASSDEFINITIONKEY = ((IClassDefinitionBase) (IClassDefinition) componentRef).ClassDefinitionKey;
                     InternalOnPropertyChanged("CLASSDEFINITIONKEY", _interfaceBaseData.CLASSDEFINITIONKEY);
                 }
-                item = (IClassDefinition) componentRef;
                 
-                return (IClassDefinition) item; 
+                return (IClassDefinition) componentRef; 
             }			
             set 
             { 
