@@ -48,7 +48,7 @@ namespace Welririx.Core.RoleBasedFilters
 		}
 
 
-		// START OF STANDA RD PROPERTIES
+		// START OF STANDARD PROPERTIES
 		public virtual string Description
 		{
 			get
@@ -265,7 +265,7 @@ namespace Welririx.Core.RoleBasedFilters
 			
 			set
 			{
-				bool neighborChanged = false;
+				bool needParentNotification = false;
 				bool changed = false;
 				
 				// check equality of the new value against current value
@@ -281,7 +281,7 @@ namespace Welririx.Core.RoleBasedFilters
 					IsLoaded = false;
 					
 					// Key property, needs to notify parent component for change in child key
-					neighborChanged = true;
+					needParentNotification = true;
 			    }
 
 				// if instance is null-based, set column to null
@@ -297,8 +297,8 @@ namespace Welririx.Core.RoleBasedFilters
 					_roleBasedTableFilterBaseData.ROLEBASEDTABLEFILTERKEY = value;
 				}
 
-				// if we are notified neighbor component has changed, we call method on parent to notify its value changed
-				if (neighborChanged)
+				// if the parent needs to know of the key change, we call method on parent to notify its value changed
+				if (needParentNotification)
 					NotifyParent();
 
 				// if value changed, notify property change
