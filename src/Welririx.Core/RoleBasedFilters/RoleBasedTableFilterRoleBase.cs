@@ -122,7 +122,7 @@ namespace Welririx.Core.RoleBasedFilters
 			{
 				bool bHandleParentNotify = false;
 				bool bHandlePropertyChanged = false;
-				if (((value == null && _roleBasedTableFilterRoleBaseData.ACCESSROLEKEY != NullDefault.IntDefault)  ? true : ((value != null && _roleBasedTableFilterRoleBaseData.ACCESSROLEKEY != ((Welririx.Core.AccessControl.IAccessRoleBase)value).RoleKey)  ? true : false)))
+				if ((value == null && _roleBasedTableFilterRoleBaseData.ACCESSROLEKEY != NullDefault.IntDefault) || (value != null && _roleBasedTableFilterRoleBaseData.ACCESSROLEKEY != ((Welririx.Core.AccessControl.IAccessRoleBase)value).RoleKey))
 				{
 					_roleBasedTableFilterRoleBaseData.SetDirty("ACCESSROLEKEY");
 					bHandlePropertyChanged = true;
@@ -214,7 +214,7 @@ namespace Welririx.Core.RoleBasedFilters
 			{
 				bool bHandleParentNotify = false;
 				bool bHandlePropertyChanged = false;
-				if (((value == null && _roleBasedTableFilterRoleBaseData.ROLEBASEDTABLEFILTERKEY != NullDefault.IntDefault)  ? true : ((value != null && _roleBasedTableFilterRoleBaseData.ROLEBASEDTABLEFILTERKEY != ((IRoleBasedTableFilterBase)value).RoleBasedTableFilterKey)  ? true : false)))
+				if ((value == null && _roleBasedTableFilterRoleBaseData.ROLEBASEDTABLEFILTERKEY != NullDefault.IntDefault) || (value != null && _roleBasedTableFilterRoleBaseData.ROLEBASEDTABLEFILTERKEY != ((IRoleBasedTableFilterBase)value).RoleBasedTableFilterKey))
 				{
 					_roleBasedTableFilterRoleBaseData.SetDirty("ROLEBASEDTABLEFILTERKEY");
 					bHandlePropertyChanged = true;
