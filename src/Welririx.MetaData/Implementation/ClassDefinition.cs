@@ -21,7 +21,7 @@ namespace Welririx.MetaData.Implementation
 	/// exposed please make an enhancement request.  If you need to change the implementation, you can
 	/// use the correponding "Custom" file.  All components in the system can be regenerated with the
 	/// data in the data dictionary.  Please make sure you edit "Custom" files for implementation enhancements,
-	/// or you risk have your work resultion.
+	/// or you risk have your work overwritten.
 	/// </remarks>
 	/// @class 'ClassDefinition'
 

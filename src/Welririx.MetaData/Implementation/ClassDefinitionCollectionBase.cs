@@ -19,7 +19,7 @@ namespace Welririx.MetaData.Implementation
 	/// exposed please make an enhancement request.  If you need to change the implementation, you can
 	/// use the correponding "Custom" file.  All components in the system can be regenerated with the
 	/// data in the data dictionary.  Please make sure you edit "Custom" files for implementation enhancements,
-	/// or you risk have your work resultion.
+	/// or you risk have your work overwritten.
 	/// </remarks>
 	/// @class 'ClassDefinitionCollectionBase'
 	[GeneratedCodeAttribute("Component Generator Rev 8.4.0.0", "8.4.0.0")]
