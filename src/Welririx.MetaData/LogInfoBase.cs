@@ -13,7 +13,7 @@ namespace Welririx.MetaData
     /// SYSTEM LOGFILE is an audit log of table modifications that occur as a result of deleting, updating or inserting data.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCode("Sample Vendor - Sample Suite Rev 8.4.0.0", "8.4.0.0")]
-    public abstract class LogInfoBase : Welririx.Core.Business.Component, ILogInfoBase, IComponent, System.IDisposable, ITransactable, IStateManager, IXmlSerializable
+    public abstract class LogInfoBase : Welririx.Core.Business.Component, ILogInfoBase
     {
         protected static SchemaTable m_SchemaTable = null;
         private static object m_SchemaTableSync = new object();

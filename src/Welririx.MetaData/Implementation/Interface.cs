@@ -9,7 +9,7 @@ namespace Welririx.MetaData.Implementation
     using System.Runtime.Serialization;
 
     [Serializable]
-    public class Interface : InterfaceBase, IInterface, IInterfaceBase, IComponent, INonValidateComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, ITransactable, IStateManager
+    public class Interface : InterfaceBase, IInterface
     {
         private const string AddSavePoint = "A_529382192316988_11";
         private const string DeleteSavePoint = "D_529382192316988_11";

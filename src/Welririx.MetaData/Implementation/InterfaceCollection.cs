@@ -8,7 +8,7 @@ namespace Welririx.MetaData.Implementation
     using System.Runtime.Serialization;
 
     [Serializable]
-    public class InterfaceCollection : InterfaceCollectionBase, IInterfaceCollection, IInterfaceCollectionBase, IComponentCollection, IComponent, INonValidateComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, ITransactable, IStateManager, Welririx.Core.Data.Paging.IPager, ICollection, IEnumerable, System.ComponentModel.IListSource
+    public class InterfaceCollection : InterfaceCollectionBase, IInterfaceCollection
     {
         public InterfaceCollection()
         {

@@ -12,7 +12,7 @@ namespace Welririx.MetaData.Implementation
     using System.Runtime.Serialization;
 
     [GeneratedCode("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]
-    public class InterfaceCollectionBase : ComponentCollection, IInterfaceCollectionBase, IComponentCollection, IComponent, INonValidateComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, ITransactable, IStateManager, IPager, ICollection, IEnumerable, System.ComponentModel.IListSource
+    public class InterfaceCollectionBase : ComponentCollection, IInterfaceCollectionBase
     {
         private InterfaceBase.InterfaceBaseData _interfaceBaseData = new InterfaceBase.InterfaceBaseData();
 
