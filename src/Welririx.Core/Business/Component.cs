@@ -18,7 +18,7 @@ namespace Welririx.Core.Business
     /// through its properties.
     /// </summary>
     [Serializable]
-    public abstract class Component : IComponent, INonValidateComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, ITransactable, IStateManager
+    public abstract class Component : IComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, IStateManager
     {
         private static readonly Dictionary<string, string> s_sequences = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 

@@ -74,20 +74,6 @@ namespace Welririx.Core.Business
     }
 
     /// <summary>
-    /// Marks a component that can be written without validation.
-    /// </summary>
-    public interface INonValidateComponent
-    {
-    }
-
-    /// <summary>
-    /// Marks a component whose writes run in transactions.
-    /// </summary>
-    public interface ITransactable
-    {
-    }
-
-    /// <summary>
     /// Marks a component that keeps its own state.
     /// </summary>
     public interface IStateManager
